@@ -1,0 +1,45 @@
+using DevExpress.Xpo;
+using DevExpress.Xpo.Metadata;
+using System;
+using System.Reflection.Emit;
+using System.Text;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    [NonPersistent]
+    public abstract class ParameterFile : XPLiteObject
+    {
+        public bool CreateFile { get; set; } = true;
+        public bool SaveToFile { get; set; } = true;
+        public bool SaveToDataBase { get; set; } = true;
+        public string DirectoryToSave { get; set; }
+
+        public virtual void Save(Session f)
+        {
+            ParametrosBo.Save(f, $"{nameof(CreateFile)}", BitConverter.GetBytes(this.CreateFile));
+            ParametrosBo.Save(f, $"{nameof(SaveToFile)}", BitConverter.GetBytes(this.SaveToFile));
+            ParametrosBo.Save(f, $"{nameof(SaveToDataBase)}", BitConverter.GetBytes(this.SaveToDataBase));
+            ParametrosBo.Save(f, $"{nameof(DirectoryToSave)}", Encoding.Unicode.GetBytes(this.DirectoryToSave ?? ""));
+        }
+
+        public virtual void Load(XPCollection<ParametrosBo> f)
+        {
+            this.CreateFile = ParametrosBo.LoadBool(f, $"{nameof(CreateFile)}", true);
+            this.SaveToFile = ParametrosBo.LoadBool(f, $"{nameof(SaveToFile)}", true);
+            this.SaveToDataBase = ParametrosBo.LoadBool(f, $"{nameof(SaveToDataBase)}", true);
+            this.DirectoryToSave = ParametrosBo.LoadString(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave);
+        }
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+        }
+        private string RateProcess(string f)
+        {
+            if (f[f.Length - 1] != '\\')
+                return f + '\\';
+            else
+                return f;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    [Persistent("VCERTIFICADOSELLOLITE")]
+    public class CertificadoSelloLite : ObjectLiteBase
+    {
+        /// <summary>
+        /// Numero serie del certificado
+        /// </summary>
+        [PersistentAlias("numeroSerie")]
+        [Size(20)]
+        public string NumeroSerie { get; }
+
+        /// <summary>
+        /// Fecha inicial vigencia
+        /// </summary>
+        [PersistentAlias("fechaInicial")]
+        public DateTime FechaInicial { get; }
+
+        /// <summary>
+        /// Hora inicial de vigencia
+        /// </summary>
+        [PersistentAlias("horaInicial")]
+        public TimeSpan HoraInicial { get; }
+
+        /// <summary>
+        /// Fecha final de vigencia
+        /// </summary>
+        [PersistentAlias("fechaFinal")]
+        public DateTime FechaFinal { get; }
+
+        /// <summary>
+        /// Hora final de vigencia
+        /// </summary>
+        [PersistentAlias("horaFinal")]
+        public TimeSpan HoraFinal { get; }
+
+        /// <summary>
+        /// Estado de la serie
+        /// </summary>
+        [PersistentAlias("status")]
+        public StatusCertificadoSello Status { get; }
+
+        /// <summary>
+        /// Busca el objeto que corresponde con el numero serie del certificado
+        /// </summary>
+        /// <param name="numeroSerieCertificado">numero de serie del certificado</param>
+        /// <param name="s">sesion de datos</param>
+        /// <returns>el certificado encontrado o null</returns>
+        public static CertificadoSelloLite Get(string numeroSerieCertificado, Session s)
+        {
+            return s.FindObject<CertificadoSelloLite>(new BinaryOperator("numeroSerie", numeroSerieCertificado));
+        }
+
+        public CertificadoSelloLite(Session f) : base(f)
+        {
+        }
+
+        public CertificadoSelloLite()
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    [NonPersistent]
+    public class FileCancel : ReadFile
+    {
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            UseTable = true;
+            ExecuteAfterProcess= ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_Identify", @"C:\SAT_X\Print\Print.exe");
+
+            UseTimer = false;
+        }
+
+        public override void SetByDefault(string f)
+        {
+            UseTable = true;
+
+            UseTimer = false;
+            base.SetByDefault(f);
+        }
+
+        public FileCancel(Session f) { }
+
+        public FileCancel() { }
+    }
+}

@@ -1,0 +1,13 @@
+using DevExpress.Xpo;
+using System.Runtime.CompilerServices;
+using DorraTix.Common.Enum;
+using DorraTix.Common;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    static class DicDefinitionMap
+    {
+        public const int SerieLength = 25;
+        public const int RfcLength = 13;
+    }
+}

@@ -1,0 +1,28 @@
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+  [Persistent("CIUDAD")]
+  public class CiudadBo : BussinesObjectBase
+  {
+    [PersistentAttribute("NOMBRE")]
+    [Size(100)]
+    public string Nombre
+    {
+      get { return GetPropertyValue<string>("Nombre"); }
+      set { SetPropertyValue<string>("Nombre", value); }
+    }
+
+    [Association("Estado_Ciudades")]
+    [Persistent("IDESTADO")]    
+    public EstadoBo Estado
+    {
+      get { return GetPropertyValue<EstadoBo>("Estado"); }
+      set { SetPropertyValue<EstadoBo>("Estado", value); }
+    }
+
+    public CiudadBo(Session f) : base(f) { }
+
+    public CiudadBo() : base() { }
+  }
+}

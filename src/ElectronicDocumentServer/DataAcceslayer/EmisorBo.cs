@@ -1,0 +1,14 @@
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+
+  [MapInheritance(MapInheritanceType.OwnTable)]
+  [Persistent("EMISOR")]
+  public class EmisorBo : EnteBo
+  {
+    public EmisorBo(Session f) : base(f) { }
+
+    public EmisorBo() : base() { }
+  }
+}

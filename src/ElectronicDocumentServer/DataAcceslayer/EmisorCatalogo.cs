@@ -1,0 +1,21 @@
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+
+  [Persistent("VEMISORCATALOGO")]  
+  public class EmisorCatalogo : ObjectLiteBase
+  {
+    [Size(120)]
+    [PersistentAlias("nombre")]
+    public string Nombre { get { return null; } }
+
+    [PersistentAlias("rfc")]    
+    [Size(13)]
+    public string RFC { get { return null; } }
+
+    protected EmisorCatalogo() { }
+
+    protected EmisorCatalogo(Session f) : base(f) { }
+  }
+}

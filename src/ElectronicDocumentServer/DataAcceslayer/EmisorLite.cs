@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+using DevExpress.Xpo;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+
+  [Persistent("VEMISORLITE")]
+  public class EmisorLite : ObjectLiteBase
+  {
+    [PersistentAlias("nombre")]
+    [Size(120)]
+    public string Nombre { get { return null; } }
+    
+    [PersistentAlias("rfc")]
+    [Size(13)]
+    public string Rfc { get { return null; } }
+    
+    /// <summary>
+    /// Funcion que te regresa el emisor LITE
+    /// </summary>
+    public static EmisorLite Get(string f, Session s)
+    {
+      List<EmisorLite> oEmisores = new XPCollection<EmisorLite>(s).ToList<EmisorLite>();
+
+      PropertyInfo oPropertyInfoKeyValue = typeof(ObjectLiteBase).GetProperty("KeyValue");
+
+      foreach (PropertyInfo oPropertyInfo in typeof(EmisorLite).GetProperties())
+      {
+        if (oPropertyInfo.Name.StartsWith("PropIdX=", StringComparison.Ordinal))
+        {
+          oPropertyInfoKeyValue = oPropertyInfo;
+          break;
+        }
+      }
+
+      return (EmisorLite)oEmisores.Find(delegate (EmisorLite emisor) {
+        return f == Convert.ToString(oPropertyInfoKeyValue.GetValue(emisor, null));
+      });
+    }
+
+    public EmisorLite(Session f) : base(f) { }
+
+    public EmisorLite() : base() { }
+  }
+}

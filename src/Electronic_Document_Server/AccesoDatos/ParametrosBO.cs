@@ -1,0 +1,236 @@
+using DevExpress.Xpo;
+using System;
+
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    /// <summary>
+    /// Modelo de datos para las configuraciones de la integración a los sistemas.
+    /// </summary>
+    [NonPersistent]
+    public class IntegrationInformation : XPLiteObject
+    {
+        #region Propiedades
+
+        /// <summary>
+        /// Versión del cfdi
+        /// </summary>
+        public VersionCfdiType VersionCfdiType { get; set; }
+
+        /// <summary>
+        /// Campo de división para nivel de datos
+        /// </summary>
+        public string DataFormatSeparator { get; set; }
+
+        public bool WorkingInTestMode { get; set; }
+
+        /// <summary>
+        /// Tipo de fecha con la que se creara el documento 
+        /// </summary>
+        public DocumentDateType DocumentDateType { get; set; }
+
+        /// <summary>
+        /// Lugar de emisión del documento
+        /// </summary>
+        public string PlaceOfIssue { get; set; }
+
+        /// <summary>
+        /// Método de pago
+        /// </summary>
+        public string MethodOfPayment { get; set; }
+
+        /// <summary>
+        /// Número de cuenta
+        /// </summary>
+        public string AccountNumber { get; set; }
+
+        /// <summary>
+        /// Régimen fiscal emisor
+        /// </summary>
+        public string TaxRegimen { get; set; }
+
+        /// <summary>
+        /// Definir si lo valores se leerán desde la bd o una configuración.
+        /// </summary>
+        public bool ContinueWithAddenda { get; set; }
+
+        /// <summary>
+        /// Definir si la simulación contará con información opcional
+        /// </summary>
+        public bool HasOptionalData { get; set; }
+
+        /// <summary>
+        /// Definir si la simulación manejará correos.
+        /// </summary>
+        public bool HasElectronicMail { get; set; }
+
+        /// <summary>
+        /// Indica si se realiza el correcto formateo de los atributos de la addenda
+        /// </summary>
+        public bool DeleteAddendaToFormat { get; set; }
+
+        public bool SendToSoriana { get; set; }
+
+        #endregion
+
+        #region Metodos Públicos
+
+        /// <summary>
+        /// Método para obtener la versión en forma de cadena.
+        /// </summary>
+        /// <returns>Versión en la que se genera el cfdi</returns>
+        public string GetVersionCfdi()
+        {
+            switch (this.VersionCfdiType)
+            {
+                case VersionCfdiType.VersionThreeDotThree: return "3.3";
+                default:
+                    return null;
+            }
+        }
+
+        internal static bool PrepareProperty()
+        {
+            return true;
+        }
+
+        public void Save(Session session)
+        {
+        }
+
+        public void Load(XPCollection<ParametrosBo> parameters)
+        {
+        }
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            this.SetByDefault();
+        }
+
+        public void SetByDefault()
+        {
+        }
+
+        internal static bool DestroyProperty()
+        {
+            return true;
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// Modelo de datos para las configuraciones de los parámetros de
+    /// la aplicación.
+    /// </summary>
+    [DevExpress.Xpo.NonPersistentAttribute()]
+    public class ApplicationInformation : XPLiteObject
+    {
+        #region Propiedades
+
+        /// <summary>
+        /// Obtiene o establece la versión de la base de datos.
+        /// </summary>
+        public string DataBaseVersion { get; set; }
+
+        /// <summary>
+        /// Indica si la bd ha sido creada por primera vez.
+        /// </summary>
+        public bool NewInstallation { get; set; }
+
+        #endregion
+
+        #region Métodos públicos
+
+        /// <summary>
+        /// Guarda los datos del objeto actual.
+        /// </summary>
+        public void Save(Session session)
+        {
+        }
+
+        /// <summary>
+        /// Obtiene la información almacenada desde la base de datos.
+        /// </summary>
+        public void Load(XPCollection<ParametrosBo> parameters)
+        {
+        }
+
+        /// <summary>
+        /// Asigna valores predeterminados
+        /// a las propiedades y atributos del objeto
+        /// despues de inicilizar
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            this.SetByDefault(Environment.CurrentDirectory);
+        }
+
+        /// <summary>
+        /// Asigna valores por default a las propiedades y atributos.
+        /// </summary>
+        public void SetByDefault(string workingPath)
+        {
+        }
+
+        internal static bool SearchProperty()
+        {
+            return true;
+        }
+
+        internal static bool CalcProperty()
+        {
+            return true;
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// Modelo de datos de la configuración de catálogos y otras configuraciones
+    /// definidas por el usuario.
+    /// </summary>
+    [DevExpress.Xpo.NonPersistentAttribute()]
+    public class OtherInformation : XPLiteObject
+    {
+        /// <summary>
+        /// Indica si se mostrarán los datos en una
+        /// forma.
+        /// </summary>
+        public bool CaptureCfdiForm { get; set; }
+
+        #region Metodos Públicos
+
+
+        public void Save(Session session)
+        {
+        }
+
+        public void Load(XPCollection<ParametrosBo> parameters)
+        {
+        }
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            this.SetByDefault();
+        }
+
+        public void SetByDefault()
+        {
+        }
+
+        internal static bool CancelProperty()
+        {
+            return true;
+        }
+
+        internal static bool RegisterProperty()
+        {
+            return true;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+namespace ElectronicDocumentServer.DataAcceslayer
+{
+    using DevExpress.Xpo;
+
+    [Persistent("RECEPTOR")]
+    [MapInheritance(MapInheritanceType.OwnTable)]
+    public class ReceptorBo : EnteBo
+    {
+        public ReceptorBo(Session f) : base(f) { }
+
+        public ReceptorBo() : base() { }
+    }
+
+    [Persistent("VRECEPTORCATALOGO")]
+    public class ReceptorCatalogo : ObjectLiteBase
+    {
+        [Size(120)]
+        [PersistentAlias("nombre")]
+        public string Nombre { get { return (string)EvaluateAlias("nombre"); } }
+
+        [Size(13)]
+        [PersistentAlias("rfc")]
+        public string RFC { get { return (string)EvaluateAlias("rfc"); } }
+
+        protected ReceptorCatalogo() : base() { }
+
+        protected ReceptorCatalogo(Session f) : base(f) { }
+    }
+}
