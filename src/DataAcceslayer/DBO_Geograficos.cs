@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
-using DorraTix.ElectronicDocumentLibrary.Properties;
 using DevExpress.Data.Filtering;
 
 namespace ElectronicDocumentServer.DataAcceslayer

@@ -7,7 +7,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
 using DorraTix.Shared;
-using DorraTix.Shared.Query;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
@@ -17,6 +16,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [Persistent("MONEDA")]
     public partial class MonedaBo : BussinesObjectBase
     {
+        private static readonly char[] RemoveChar;
+        private static readonly Hash hash;
+
         #region Persistent Properties
 
         /// <summary>

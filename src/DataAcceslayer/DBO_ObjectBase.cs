@@ -31,6 +31,18 @@ namespace ElectronicDocumentServer.DataAcceslayer
         }
 
         #endregion Persistent Properties
+        #region Auxiliar Methods
+
+        /// <summary>
+        /// Valor del miembro cuyo alias es la columna indicada.
+        /// </summary>
+        /// <param name="column">Nombre de la columna</param>
+        protected object GetColumnValue(string column)
+        {
+            return EvaluateAlias(column);
+        }
+
+        #endregion
         #region Constructors
 
         /// <summary>

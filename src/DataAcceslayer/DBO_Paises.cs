@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
-using DorraTix.Shared.Collections;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {

@@ -32,8 +32,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void SetByDefault()
         {
-            UseTimer = false;
-            DirectoryToWatch = ConnectThread(Path.Combine(Client.Default.DirectorioImagenesCBB));
+            DirectoryToSave = Path.Combine(Client.Default.DirectorioImagenesCBB);
             
             this.Type = ImageFormat.Jpg;
             this.Size = 100;

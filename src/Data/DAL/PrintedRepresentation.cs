@@ -47,10 +47,6 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void SetByDefault(string f, string s)
         {
-            ConnectThread(f);
-            UseTimer = false;
-            ExecuteAfterProcess = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_Identify", @"C:\SAT_X\Print\Print.exe");
-
             FormatFile = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatFacturacion", f);
             FormatNomina = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatNomina", f);
             FormatConstancia = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatConstancias", s);

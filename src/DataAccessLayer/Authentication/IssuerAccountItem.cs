@@ -1,15 +1,8 @@
 using System;
 using ElectronicDocumentServer.DataAcceslayer;
-using ElectronicDocumentServer.DataAcceslayer.Common;
-using ElectronicDocumentServer.DataAcceslayer.Seller;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata.Helpers;
 using DevExpress.Xpo.Metadata;
-using ElectronicDocumentServer.DataAcceslayer.Common.Entity;
-using ElectronicDocumentServer.Common.Facturacion;
-using ElectronicDocumentServer.Common;
 using System.Security;
-using DorraTix.Database.Common;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
 using DorraTix.Common;

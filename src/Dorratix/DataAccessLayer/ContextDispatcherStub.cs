@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
-using DorraTix.Database.Common;
 using System;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
@@ -14,19 +13,21 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
         {
-            return null;
+            return value == null ? null : (object)Convert.ToByte(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return null;
+            return value == null ? null : (object)(PriorityProcess)Convert.ToByte(value);
         }
 
         public override Type StorageType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return typeof(byte); }
         }
     }
+
+    class PriorityProcessConverter : ContextDispatcherStub { }
 }

@@ -1,9 +1,7 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
-using DorraTix.Database.Common;
 using System;
 using System.Xml.Serialization;
-using ElectronicDocumentServer.DataAcceslayer.Common;
 using System.Runtime.CompilerServices;
 
 namespace ElectronicDocumentServer.DataAcceslayer

@@ -1,7 +1,5 @@
 using DevExpress.Xpo;
 using System;
-using ElectronicDocumentServer.BusinessObjects;
-using DorraTix.ElectronicDocument;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using DorraTix.Services.Shared.DataLayer;
 using System;
 using System.Linq;
 using System.Text;
@@ -389,7 +388,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         private long SetupThread()
         {
             StringBuilder st = new StringBuilder();
-            st.AppendFormat("{0}", Thread.CurrentThread.ManagedThreadId);
+            st.AppendFormat("{0}", System.Threading.Thread.CurrentThread.ManagedThreadId);
             st.AppendFormat("{0}", Environment.TickCount & int.MaxValue);
             return long.Parse(st.ToString());
         }

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using DorraTix.Services.Shared.DataLayer;
 using DorraTix.ElectronicDocumentLibrary;
 
 namespace ElectronicDocumentServer.DataAcceslayer

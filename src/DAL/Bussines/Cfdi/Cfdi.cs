@@ -108,7 +108,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Importe en pesos
         /// </summary>
         [PersistentAlias("importePesos")]
-        public decimal ImportePesos { get; }
+        public decimal ImportePesos { get { return ImporteDocumento * TipoCambio; } }
 
         /// <summary>
         /// Estado del comprobante
@@ -265,26 +265,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [Size(36)]
         public string FolioSustitucion { get; set; }
 
-        private void SetThread()
-        {
-#if DEBUG
-            _con.StartTranding();
-#else
-            if (this.Session.InTransaction == false)
-                _con.StartTranding();
-#endif
-        }
-
         public override void AfterConstruction()
         {
+            base.AfterConstruction();
             if (string.IsNullOrEmpty(this.XmlFilename))
             {
-                this.PageIndex = 0;
                 this.IdTransaccion = 0;
-                this.IdUsuario = 0;
-                this.FechaCreacion = DateTime.Now;
                 this.FechaTimbrado = DateTime.Now;
-                this.HoraCreacion = DateTime.Now.TimeOfDay.ToString();
                 this.FechaDocumento = DateTime.Now;
                 this.HoraDocumento = DateTime.Now;
                 this.FechaTimbrado = DateTime.Now;

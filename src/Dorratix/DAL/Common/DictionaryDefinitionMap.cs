@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using System.Runtime.CompilerServices;
-using DorraTix.Common.Enum;
 using DorraTix.Common;
 
 namespace ElectronicDocumentServer.DataAcceslayer

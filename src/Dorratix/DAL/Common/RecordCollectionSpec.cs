@@ -10,19 +10,23 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
         {
-            return null;
+            return value == null ? null : (object)Convert.ToByte(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return null;
+            return value == null ? null : (object)Convert.ToByte(value);
         }
 
         public override Type StorageType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return typeof(byte); }
         }
     }
+
+    class StatusCfdiConverter : RecordCollectionSpec { }
+    class PrintedRepresentationTypeConverter : RecordCollectionSpec { }
+    class CfdiTypeConverter : RecordCollectionSpec { }
 }

@@ -26,4 +26,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         protected ReceptorCatalogo(Session f) : base(f) { }
     }
+
+    [Persistent("VRECEPTORLITE")]
+    public class ReceptorLite : ObjectLiteBase
+    {
+        public ReceptorLite(Session f) : base(f) { }
+
+        public ReceptorLite() : base() { }
+    }
 }

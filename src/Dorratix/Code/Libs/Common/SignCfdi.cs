@@ -1,5 +1,4 @@
 using System;
-using DorraTix.Database.Common;
 using DevExpress.Xpo;
 using DorraTix.Common;
 using System.Runtime.CompilerServices;
