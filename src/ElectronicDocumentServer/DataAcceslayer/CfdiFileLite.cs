@@ -7,19 +7,19 @@ namespace ElectronicDocumentServer.DataAcceslayer
   public class CfdiFileLite : ObjectLiteBase
   {
     [PersistentAlias("xmlFileName")]
-    public string XmlFileName { get { return null; } }
+    public string XmlFileName { get { return (string)EvaluateAlias("XmlFileName"); } }
 
     [PersistentAlias("xml")]
-    public byte[] Xml { get { return null; } }
+    public byte[] Xml { get { return (byte[])EvaluateAlias("Xml"); } }
 
     [PersistentAlias("impresionFileName")]
-    public string ImpresionFileName { get { return null; } }
+    public string ImpresionFileName { get { return (string)EvaluateAlias("ImpresionFileName"); } }
 
     [PersistentAlias("impresion")]
-    public byte[] Impresion { get { return null; } }
+    public byte[] Impresion { get { return (byte[])EvaluateAlias("Impresion"); } }
 
     [PersistentAlias("tipoImpresion")]
-    public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)0; } }
+    public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)EvaluateAlias("TipoImpresion"); } }
 
     public CfdiFileLite(Session f) : base(f)
     {

@@ -7,13 +7,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
   public class CfdiImpresionFileLite : ObjectLiteBase
   {
     [PersistentAlias("impresionFileName")]
-    public string FileName { get { return null; } }
+    public string FileName { get { return (string)EvaluateAlias("FileName"); } }
 
     [PersistentAlias("impresion")]
-    public byte[] Impresion { get { return null; } }
+    public byte[] Impresion { get { return (byte[])EvaluateAlias("Impresion"); } }
 
     [PersistentAlias("tipoImpresion")]
-    public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)0; } }
+    public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)EvaluateAlias("TipoImpresion"); } }
 
     public CfdiImpresionFileLite(Session f) : base(f)
     {

@@ -7,22 +7,22 @@ namespace ElectronicDocumentServer.DataAcceslayer
   public class CfdiReportLite : ObjectLiteBase
   {
     [PersistentAlias("xml")]
-    public byte[] Xml { get { return null; } }
+    public byte[] Xml { get { return (byte[])EvaluateAlias("Xml"); } }
     
     [PersistentAlias("codigoBarrasBidimencional")]
     public byte[] CodigoBarrasBidimencional
     {
       get
       {
-        return null;
+        return (byte[])EvaluateAlias("CodigoBarrasBidimencional");
       }
     }
 
     [PersistentAlias("importeLetra")]
-    public string ImporteLetra { get { return null; } }
+    public string ImporteLetra { get { return (string)EvaluateAlias("ImporteLetra"); } }
 
     [PersistentAlias("cadenaOriginalPac")]
-    public string CadenaOriginalPac { get { return null; } }
+    public string CadenaOriginalPac { get { return (string)EvaluateAlias("CadenaOriginalPac"); } }
 
     public CfdiReportLite(Session f) : base(f) { }
 

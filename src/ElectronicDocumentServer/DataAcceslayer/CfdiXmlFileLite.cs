@@ -7,10 +7,10 @@ namespace ElectronicDocumentServer.DataAcceslayer
   public class CfdiXmlFileLite : ObjectLiteBase
   {
     [PersistentAlias("xmlFileName")]    
-    public string FileName { get { return null; } }
+    public string FileName { get { return (string)EvaluateAlias("FileName"); } }
 
     [PersistentAlias("xml")]
-    public byte[] Xml { get { return null; } }
+    public byte[] Xml { get { return (byte[])EvaluateAlias("Xml"); } }
 
     public CfdiXmlFileLite(Session f) : base(f)
     {

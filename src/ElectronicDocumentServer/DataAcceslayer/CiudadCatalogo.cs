@@ -8,16 +8,16 @@ namespace ElectronicDocumentServer.DataAcceslayer
   {
     [PersistentAlias("nombre")]
     [Size(100)]
-    public string Nombre { get { return null; } }
+    public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
     [DisplayName("Nombre del estado")]
     [PersistentAlias("nombreEstado")]     
     [Size(100)]
-    public string NombreEstado { get { return null; } }
+    public string NombreEstado { get { return (string)EvaluateAlias("NombreEstado"); } }
 
     [PersistentAlias("nombrePais")]
     [Size(50)]
-    public string NombrePais { get { return null; } }
+    public string NombrePais { get { return (string)EvaluateAlias("NombrePais"); } }
 
     public CiudadCatalogo(Session f) : base(f) { }
 

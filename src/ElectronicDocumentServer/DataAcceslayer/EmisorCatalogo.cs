@@ -8,11 +8,11 @@ namespace ElectronicDocumentServer.DataAcceslayer
   {
     [Size(120)]
     [PersistentAlias("nombre")]
-    public string Nombre { get { return null; } }
+    public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
     [PersistentAlias("rfc")]    
     [Size(13)]
-    public string RFC { get { return null; } }
+    public string RFC { get { return (string)EvaluateAlias("RFC"); } }
 
     protected EmisorCatalogo() { }
 

@@ -13,11 +13,11 @@ namespace ElectronicDocumentServer.DataAcceslayer
   {
     [PersistentAlias("nombre")]
     [Size(120)]
-    public string Nombre { get { return null; } }
+    public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
     
     [PersistentAlias("rfc")]
     [Size(13)]
-    public string Rfc { get { return null; } }
+    public string Rfc { get { return (string)EvaluateAlias("Rfc"); } }
     
     /// <summary>
     /// Funcion que te regresa el emisor LITE
@@ -26,7 +26,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     {
       List<EmisorLite> oEmisores = new XPCollection<EmisorLite>(s).ToList<EmisorLite>();
 
-      PropertyInfo oPropertyInfoKeyValue = typeof(ObjectLiteBase).GetProperty("KeyValue");
+      PropertyInfo oPropertyInfoKeyValue = typeof(ObjectLiteBase).GetProperty("Id");
 
       foreach (PropertyInfo oPropertyInfo in typeof(EmisorLite).GetProperties())
       {

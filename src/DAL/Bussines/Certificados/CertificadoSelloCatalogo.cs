@@ -14,44 +14,44 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         [Size(20)]
         [PersistentAlias("numeroSerie")]
-        public string NumeroSerie { get; }
+        public string NumeroSerie { get { return (string)EvaluateAlias("NumeroSerie"); } }
 
         /// <summary>
         /// Rfc del emisor de la serie
         /// </summary>
         [Size(13)]
         [PersistentAlias("rfc")]
-        public string Rfc { get; }
+        public string Rfc { get { return (string)EvaluateAlias("Rfc"); } }
 
         /// <summary>
         /// Fecha inicial vigencia
         /// </summary>
         [PersistentAlias("fechaInicial")]
-        public DateTime FechaInicial { get; }
+        public DateTime FechaInicial { get { return (DateTime)EvaluateAlias("FechaInicial"); } }
 
         /// <summary>
         /// Hora inicial de vigencia
         /// </summary>
         [PersistentAlias("horaInicial")]
-        public DateTime HoraInicial { get; }
+        public DateTime HoraInicial { get { return (DateTime)EvaluateAlias("HoraInicial"); } }
 
         /// <summary>
         /// Fecha final de vigencia
         /// </summary>
         [PersistentAlias("fechaFinal")]
-        public DateTime FechaFinal { get; }
+        public DateTime FechaFinal { get { return (DateTime)EvaluateAlias("FechaFinal"); } }
 
         /// <summary>
         /// Hora final de vigencia
         /// </summary>
         [PersistentAlias("horaFinal")]
-        public DateTime HoraFinal { get; }
+        public DateTime HoraFinal { get { return (DateTime)EvaluateAlias("HoraFinal"); } }
 
         /// <summary>
         /// Estado de la serie
         /// </summary>
         [PersistentAlias("status")]
-        public byte Status { get; }
+        public byte Status { get { return (byte)EvaluateAlias("Status"); } }
 
         public CertificadoSelloCatalogo(Session f):base(f)
         {

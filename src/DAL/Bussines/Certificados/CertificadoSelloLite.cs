@@ -12,37 +12,37 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         [PersistentAlias("numeroSerie")]
         [Size(20)]
-        public string NumeroSerie { get; }
+        public string NumeroSerie { get { return (string)EvaluateAlias("NumeroSerie"); } }
 
         /// <summary>
         /// Fecha inicial vigencia
         /// </summary>
         [PersistentAlias("fechaInicial")]
-        public DateTime FechaInicial { get; }
+        public DateTime FechaInicial { get { return (DateTime)EvaluateAlias("FechaInicial"); } }
 
         /// <summary>
         /// Hora inicial de vigencia
         /// </summary>
         [PersistentAlias("horaInicial")]
-        public TimeSpan HoraInicial { get; }
+        public TimeSpan HoraInicial { get { return (TimeSpan)EvaluateAlias("HoraInicial"); } }
 
         /// <summary>
         /// Fecha final de vigencia
         /// </summary>
         [PersistentAlias("fechaFinal")]
-        public DateTime FechaFinal { get; }
+        public DateTime FechaFinal { get { return (DateTime)EvaluateAlias("FechaFinal"); } }
 
         /// <summary>
         /// Hora final de vigencia
         /// </summary>
         [PersistentAlias("horaFinal")]
-        public TimeSpan HoraFinal { get; }
+        public TimeSpan HoraFinal { get { return (TimeSpan)EvaluateAlias("HoraFinal"); } }
 
         /// <summary>
         /// Estado de la serie
         /// </summary>
         [PersistentAlias("status")]
-        public StatusCertificadoSello Status { get; }
+        public StatusCertificadoSello Status { get { return (StatusCertificadoSello)EvaluateAlias("Status"); } }
 
         /// <summary>
         /// Busca el objeto que corresponde con el numero serie del certificado
