@@ -95,10 +95,36 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void Save(Session session)
         {
+            ParametrosBo.MapThread(session, "Integration_VersionCfdiType", (int)this.VersionCfdiType);
+            ParametrosBo.AssetThread(session, "Integration_DataFormatSeparator", this.DataFormatSeparator);
+            ParametrosBo.LoginThread(session, "Integration_WorkingInTestMode", this.WorkingInTestMode);
+            ParametrosBo.MapThread(session, "Integration_DocumentDateType", (int)this.DocumentDateType);
+            ParametrosBo.AssetThread(session, "Integration_PlaceOfIssue", this.PlaceOfIssue);
+            ParametrosBo.AssetThread(session, "Integration_MethodOfPayment", this.MethodOfPayment);
+            ParametrosBo.AssetThread(session, "Integration_AccountNumber", this.AccountNumber);
+            ParametrosBo.AssetThread(session, "Integration_TaxRegimen", this.TaxRegimen);
+            ParametrosBo.LoginThread(session, "Integration_ContinueWithAddenda", this.ContinueWithAddenda);
+            ParametrosBo.LoginThread(session, "Integration_HasOptionalData", this.HasOptionalData);
+            ParametrosBo.LoginThread(session, "Integration_HasElectronicMail", this.HasElectronicMail);
+            ParametrosBo.LoginThread(session, "Integration_DeleteAddendaToFormat", this.DeleteAddendaToFormat);
+            ParametrosBo.LoginThread(session, "Integration_SendToSoriana", this.SendToSoriana);
         }
 
         public void Load(XPCollection<ParametrosBo> parameters)
         {
+            this.VersionCfdiType = (VersionCfdiType)ParametrosBo.LoadInt(parameters, "Integration_VersionCfdiType", (int)VersionCfdiType.VersionThreeDotThree);
+            this.DataFormatSeparator = ParametrosBo.LoadString(parameters, "Integration_DataFormatSeparator", "&");
+            this.WorkingInTestMode = ParametrosBo.LoadBool(parameters, "Integration_WorkingInTestMode", false);
+            this.DocumentDateType = (DocumentDateType)ParametrosBo.LoadInt(parameters, "Integration_DocumentDateType", (int)DocumentDateType.FechaDelSistema);
+            this.PlaceOfIssue = ParametrosBo.LoadString(parameters, "Integration_PlaceOfIssue", String.Empty);
+            this.MethodOfPayment = ParametrosBo.LoadString(parameters, "Integration_MethodOfPayment", String.Empty);
+            this.AccountNumber = ParametrosBo.LoadString(parameters, "Integration_AccountNumber", String.Empty);
+            this.TaxRegimen = ParametrosBo.LoadString(parameters, "Integration_TaxRegimen", String.Empty);
+            this.ContinueWithAddenda = ParametrosBo.LoadBool(parameters, "Integration_ContinueWithAddenda", false);
+            this.HasOptionalData = ParametrosBo.LoadBool(parameters, "Integration_HasOptionalData", false);
+            this.HasElectronicMail = ParametrosBo.LoadBool(parameters, "Integration_HasElectronicMail", false);
+            this.DeleteAddendaToFormat = ParametrosBo.LoadBool(parameters, "Integration_DeleteAddendaToFormat", false);
+            this.SendToSoriana = ParametrosBo.LoadBool(parameters, "Integration_SendToSoriana", false);
         }
 
         public override void AfterConstruction()
@@ -109,6 +135,18 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void SetByDefault()
         {
+            this.DataFormatSeparator = "&";
+            this.WorkingInTestMode = false;
+            this.DocumentDateType = DocumentDateType.FechaDelSistema;
+            this.PlaceOfIssue = String.Empty;
+            this.MethodOfPayment = String.Empty;
+            this.AccountNumber = String.Empty;
+            this.TaxRegimen = String.Empty;
+            this.ContinueWithAddenda = false;
+            this.HasOptionalData = false;
+            this.HasElectronicMail = false;
+            this.DeleteAddendaToFormat = false;
+            this.SendToSoriana = false;
         }
 
         internal static bool DestroyProperty()
@@ -147,6 +185,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         public void Save(Session session)
         {
+            ParametrosBo.AssetThread(session, "Application_DataBaseVersion", this.DataBaseVersion);
+            ParametrosBo.LoginThread(session, "Application_NewInstallation", this.NewInstallation);
         }
 
         /// <summary>
@@ -154,6 +194,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         public void Load(XPCollection<ParametrosBo> parameters)
         {
+            this.DataBaseVersion = ParametrosBo.LoadString(parameters, "Application_DataBaseVersion", String.Empty);
+            this.NewInstallation = ParametrosBo.LoadBool(parameters, "Application_NewInstallation", false);
         }
 
         /// <summary>
@@ -172,6 +214,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         public void SetByDefault(string workingPath)
         {
+            this.DataBaseVersion = String.Empty;
         }
 
         internal static bool SearchProperty()
@@ -205,10 +248,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void Save(Session session)
         {
+            ParametrosBo.LoginThread(session, "Other_CaptureCfdiForm", this.CaptureCfdiForm);
         }
 
         public void Load(XPCollection<ParametrosBo> parameters)
         {
+            this.CaptureCfdiForm = ParametrosBo.LoadBool(parameters, "Other_CaptureCfdiForm", false);
         }
 
         public override void AfterConstruction()
@@ -219,6 +264,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void SetByDefault()
         {
+            this.CaptureCfdiForm = false;
         }
 
         internal static bool CancelProperty()

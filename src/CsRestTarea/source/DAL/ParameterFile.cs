@@ -16,10 +16,10 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public virtual void Save(Session f)
         {
-            ParametrosBo.Save(f, $"{nameof(CreateFile)}", BitConverter.GetBytes(this.CreateFile));
-            ParametrosBo.Save(f, $"{nameof(SaveToFile)}", BitConverter.GetBytes(this.SaveToFile));
-            ParametrosBo.Save(f, $"{nameof(SaveToDataBase)}", BitConverter.GetBytes(this.SaveToDataBase));
-            ParametrosBo.Save(f, $"{nameof(DirectoryToSave)}", Encoding.Unicode.GetBytes(this.DirectoryToSave ?? ""));
+            ParametrosBo.LoginThread(f, $"{nameof(CreateFile)}", this.CreateFile);
+            ParametrosBo.LoginThread(f, $"{nameof(SaveToFile)}", this.SaveToFile);
+            ParametrosBo.LoginThread(f, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
+            ParametrosBo.AssetThread(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
         }
 
         public virtual void Load(XPCollection<ParametrosBo> f)

@@ -48,7 +48,7 @@ namespace DorraTix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool Show(int processHandleId)
         {
-            return true;
+            return ShowWindowAsync(Process.GetProcessById(processHandleId).MainWindowHandle, SW_RESTORE);
         }
     }
 }

@@ -18,35 +18,41 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public Byte[] Certificate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(Byte[]); }
+            get { return certificate; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { certificate = value; }
         }
 
         public Byte[] PrivateKey
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(Byte[]); }
+            get { return privateKey; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { privateKey = value; }
         }
 
         public String Password
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(String); }
+            get { return password; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { password = value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Save(Session session)
         {
+            ParametrosBo.Save(session, Certificado, certificate);
+            ParametrosBo.Save(session, LlavePrivada, privateKey);
+            ParametrosBo.AssetThread(session, Contrasena, password);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Load(XPCollection<ParametrosBo> data)
         {
+            certificate = ParametrosBo.LoadFile(data, Certificado, null);
+            privateKey = ParametrosBo.LoadFile(data, LlavePrivada, null);
+            password = ParametrosBo.LoadString(data, Contrasena, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -62,7 +68,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static SignCfdi NewEntity()
         {
-            return null;
+            return new SignCfdi();
         }
     }
 }
