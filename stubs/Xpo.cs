@@ -38,8 +38,7 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class SizeAttribute : Attribute
     {
-        public SizeAttribute(int size) { Size = size; }
-        public int Size { get; }
+        public SizeAttribute(int size) { }
     }
 
     [AttributeUsage(AttributeTargets.Property)]
