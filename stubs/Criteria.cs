@@ -27,8 +27,7 @@ namespace DevExpress.Data.Filtering
             PropertyInfo property = target.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (property == null)
                 throw new ArgumentException("No property " + propertyName + " in " + target.GetType().Name);
-            object value = property.GetValue(target);
-            return value is XPLiteObject ? ((XPLiteObject)value).KeyValue : value;
+            return XPLiteObject.KeyOf(property.GetValue(target));
         }
     }
 
@@ -56,7 +55,7 @@ namespace DevExpress.Data.Filtering
         public BinaryOperator(string propertyName, object value)
         {
             this.propertyName = propertyName;
-            this.value = value is XPLiteObject ? ((XPLiteObject)value).KeyValue : value;
+            this.value = XPLiteObject.KeyOf(value);
         }
 
         internal override object Evaluate(object target)

@@ -122,7 +122,6 @@ namespace DevExpress.Xpo
 
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         internal Dictionary<string, object> Row;
-        internal bool IsNew;
         bool reading;
 
         protected XPLiteObject() : this(XpoDefault.Session) { }
@@ -134,7 +133,6 @@ namespace DevExpress.Xpo
             Session = reader ?? session;
             if (reader != null)
                 return;
-            IsNew = true;
             Session.Created(this);
             AfterConstruction();
         }
@@ -144,6 +142,12 @@ namespace DevExpress.Xpo
         internal object KeyValue
         {
             get { return ClassMap.Get(GetType()).Key.Property.GetValue(this); }
+        }
+
+        /// <summary>The key of a persistent object; any other value as it is.</summary>
+        internal static object KeyOf(object value)
+        {
+            return value is XPLiteObject ? ((XPLiteObject)value).KeyValue : value;
         }
 
         public virtual void AfterConstruction() { }
@@ -335,8 +339,8 @@ namespace DevExpress.Xpo
         {
             List<XPLiteObject> found = Read(type, null);
             if (inTransaction)
-                found.AddRange(created.Where(o => o.GetType() == type && o.IsNew));
-            return found.Where(o => ReferenceEquals(criteria, null) || Equals(criteria.Evaluate(o), true)).ToList();
+                found.AddRange(created.Where(o => o.GetType() == type));
+            return found.Where(o => criteria == null || Equals(criteria.Evaluate(o), true)).ToList();
         }
 
         internal object GetObjectByKey(Type type, object key)
@@ -369,14 +373,14 @@ namespace DevExpress.Xpo
             return result;
         }
 
-        internal void Write(ICollection<XPLiteObject> items)
+        internal void Write(IEnumerable<XPLiteObject> saved)
         {
             if (DataLayer == null)
                 throw new InvalidOperationException("The session has no data layer to save to.");
+            List<XPLiteObject> items = saved.Where(i => ClassMap.Get(i.GetType()).Table != null).ToList();
             ((SqliteDataLayer)DataLayer).Write(items);
             foreach (XPLiteObject item in items)
             {
-                item.IsNew = false;
                 created.Remove(item);
                 objects[Tuple.Create(item.GetType(), item.KeyValue)] = item;
             }
@@ -425,7 +429,6 @@ namespace DevExpress.Xpo
     {
         static readonly Dictionary<Type, ClassMap> maps = new Dictionary<Type, ClassMap>();
 
-        public readonly Type Type;
         public readonly string Table;
         public readonly List<MemberMap> Members = new List<MemberMap>();
         public readonly List<MemberMap> Aliases = new List<MemberMap>();
@@ -433,7 +436,6 @@ namespace DevExpress.Xpo
 
         ClassMap(Type type)
         {
-            Type = type;
             if (!type.IsDefined(typeof(NonPersistentAttribute), false))
                 Table = type.GetCustomAttribute<PersistentAttribute>(false)?.MapTo ?? type.Name;
             foreach (PropertyInfo property in type.GetProperties())
@@ -490,8 +492,7 @@ namespace DevExpress.Xpo
             object value = Property.GetValue(owner);
             if (converter != null)
                 value = converter.ConvertToStorageType(value);
-            if (value is XPLiteObject)
-                value = ((XPLiteObject)value).KeyValue;
+            value = XPLiteObject.KeyOf(value);
             if (value is Enum)
                 value = Convert.ToInt64(value);
             return value ?? DBNull.Value;
@@ -572,8 +573,6 @@ namespace DevExpress.Xpo
                 foreach (XPLiteObject item in items)
                 {
                     ClassMap map = ClassMap.Get(item.GetType());
-                    if (map.Table == null)
-                        continue;
                     using (SqliteCommand command = connection.CreateCommand())
                     {
                         command.Transaction = transaction;
