@@ -41,6 +41,12 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
 
             ParametrosBo.AssetThread(new Session(), "Print_Identify", "imprimir.exe");
             Assert.Equal("imprimir.exe", new FileCancel().ExecuteAfterProcess);
+
+            IDataLayer layer = XpoDefault.DataLayer;
+            XpoDefault.DataLayer = null;
+            FileCancel inSession = new FileCancel(new Session(layer));
+            XpoDefault.DataLayer = layer;
+            Assert.Equal("imprimir.exe", inSession.ExecuteAfterProcess);
         }
 
         [Fact]
@@ -97,7 +103,9 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
             barCode.Type = ImageFormat.Png;
             barCode.Size = 250;
             barCode.Save(new Session());
-            BarCode barCodeLoaded = new BarCode();
+            Session session = new Session();
+            BarCode barCodeLoaded = new BarCode(session);
+            Assert.Same(session, barCodeLoaded.Session);
             barCodeLoaded.Load(Parameters());
             Assert.Equal(ImageFormat.Png, barCodeLoaded.Type);
             Assert.Equal(250, barCodeLoaded.Size);

@@ -290,7 +290,7 @@ namespace ElectronicDocumentServer.DataAcceslayer {
       /// <summary>
       /// Inicializa una nueva instancia del registro de la bitacora.
       /// </summary>
-      public BitacoraBO(Session session) { }
+      public BitacoraBO(Session session) : base(session) { }
 
       /// <summary>
       /// Inicializa una nueva instancia del registro de la bitacora.

@@ -14,7 +14,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             
             return null; 
         }
-        public PacLite(Session f) 
+        public PacLite(Session f) : base(f)
         {
             
         }

@@ -6,7 +6,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [Persistent("RECEPTOR"), MapInheritance(MapInheritanceType.ParentTable)]
     public class ReceptorBo : EnteBo
     {
-        public ReceptorBo(Session f){
+        public ReceptorBo(Session f) : base(f) {
 
         }
         public ReceptorBo()

@@ -13,7 +13,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
 
         }
-        protected ReceptorCatalogo(Session f) 
+        protected ReceptorCatalogo(Session f) : base(f)
         {
 
         }

@@ -38,7 +38,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             this.Size = 100;
         }
 
-        public BarCode(Session f) { }
+        public BarCode(Session f) : base(f) { }
 
         public BarCode() { }
     }

@@ -54,7 +54,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             Type = ParametrosBo.LoadInt(new XPCollection<ParametrosBo>(Session), "Print_Type", 0) == 1 ? PrintedRepresentationType.Reducido : PrintedRepresentationType.Detallado;
         }
 
-        public PrintedRepresentation(Session f) { }
+        public PrintedRepresentation(Session f) : base(f) { }
 
         public PrintedRepresentation() { }
     }

@@ -73,5 +73,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
             DirectoryToWatch = ConnectThread(f);
             //f -> directorio por defecto de conexion
         }
+
+        protected ReadFile(Session f) : base(f) { }
+
+        protected ReadFile() { }
     }
 }

@@ -22,7 +22,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             base.SetByDefault(f);
         }
 
-        public XmlRepresentation(Session f) { }
+        public XmlRepresentation(Session f) : base(f) { }
 
         public XmlRepresentation() { }
     }

@@ -232,7 +232,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             return null;
         }
 
-        public BitacoraCatalogo(Session session)
+        public BitacoraCatalogo(Session session) : base(session)
         {
         }
 

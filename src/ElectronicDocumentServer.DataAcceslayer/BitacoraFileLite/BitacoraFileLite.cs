@@ -41,7 +41,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             }
         }
 
-        public BitacoraFileLite(Session session)
+        public BitacoraFileLite(Session session) : base(session)
         {
         }
 

@@ -32,7 +32,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             }
         }
 
-        public CertificadoBo(Session session)
+        public CertificadoBo(Session session) : base(session)
         {
         }
 

@@ -98,7 +98,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
         }
 
-        public CertificadoSelloBo(Session session)
+        public CertificadoSelloBo(Session session) : base(session)
         {
         }
 

@@ -71,7 +71,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             }
         }
 
-        public CertificadoSelloCatalogo(Session session)
+        public CertificadoSelloCatalogo(Session session) : base(session)
         {
         }
 

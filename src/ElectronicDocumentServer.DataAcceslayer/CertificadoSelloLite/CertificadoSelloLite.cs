@@ -66,7 +66,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             return null;
         }
 
-        public CertificadoSelloLite(Session session)
+        public CertificadoSelloLite(Session session) : base(session)
         {
         }
 

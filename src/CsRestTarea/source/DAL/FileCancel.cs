@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             base.SetByDefault(f);
         }
 
-        public FileCancel(Session f){}
+        public FileCancel(Session f) : base(f) {}
         public FileCancel() { }
     }
 }

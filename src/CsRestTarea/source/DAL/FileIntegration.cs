@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             base.SetByDefault(f);
         }
 
-        public FileIntegration(Session f) { }
+        public FileIntegration(Session f) : base(f) { }
 
         public FileIntegration() { }
     }

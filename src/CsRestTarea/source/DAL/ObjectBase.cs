@@ -29,22 +29,26 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
             if (!Session.IsNewObject(this) && !property.IsAggregated)
             {
-                if (property.ReferenceType != null &&
-                    property.ReferenceType.ClassInfo.OptimisticLockFieldInDataLayer != null)
+                if (property.CollectionElementType != null &&
+                    property.CollectionElementType.OptimisticLockFieldInDataLayer != null)
                 {
                     xpcollection.Sorting.Add
-                        (new SortProperty(property.ReferenceType.ClassInfo.OptimisticLockFieldInDataLayer.Name,
+                        (new SortProperty(property.CollectionElementType.OptimisticLockFieldInDataLayer.Name,
                                           DevExpress.Xpo.DB.SortingDirection.Ascending));
                 }
             }
             return xpcollection;
         }
+
+        protected ObjectBase(Session s) : base(s) { }
+
+        protected ObjectBase() : base() { }
     }
 
     [NonPersistent]
     public abstract class BussinesObjectBase : ObjectBase
     {
-        protected BussinesObjectBase(Session s)
+        protected BussinesObjectBase(Session s) : base(s)
         {
         }
         protected BussinesObjectBase() : base()
@@ -63,7 +67,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
             throw new SecurityException("Este objeto solo es de lectura.");
         }
-        protected ObjectLiteBase(Session s)
+        protected ObjectLiteBase(Session s) : base(s)
         {}
         protected ObjectLiteBase()
             : base()

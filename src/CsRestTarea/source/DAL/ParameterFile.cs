@@ -41,5 +41,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
             else
                 return f;
         }
+
+        protected ParameterFile(Session f) : base(f) { }
+
+        protected ParameterFile() { }
     }
 }

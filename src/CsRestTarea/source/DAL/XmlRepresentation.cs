@@ -19,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             DirectoryToSave = f;
         }
 
-        public XmlRepresentation(Session f) { }
+        public XmlRepresentation(Session f) : base(f) { }
 
         public XmlRepresentation() { }
     }
