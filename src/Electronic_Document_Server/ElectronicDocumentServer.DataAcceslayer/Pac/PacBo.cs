@@ -56,27 +56,27 @@ namespace ElectronicDocumentServer.DataAcceslayer
     {
         [Size(120)]
         [PersistentAlias("nombre")]
-        public string Nombre { get { return (string)EvaluateAlias("nombre"); } }
+        public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
         [Size(250)]
         [PersistentAlias("email")]
-        public string Email { get { return (string)EvaluateAlias("email"); } }
+        public string Email { get { return (string)EvaluateAlias("Email"); } }
 
         [Size(120)]
         [PersistentAlias("contacto")]
-        public string Contacto { get { return (string)EvaluateAlias("contacto"); } }
+        public string Contacto { get { return (string)EvaluateAlias("Contacto"); } }
 
         [Size(50)]
         [PersistentAlias("telefono")]
-        public string Telefono { get { return (string)EvaluateAlias("telefono"); } }
+        public string Telefono { get { return (string)EvaluateAlias("Telefono"); } }
 
         [Size(500)]
         [PersistentAlias("sitioWeb")]
-        public string SitioWeb { get { return (string)EvaluateAlias("sitioWeb"); } }
+        public string SitioWeb { get { return (string)EvaluateAlias("SitioWeb"); } }
 
         [Size(500)]
         [PersistentAlias("sitioWebGratuito")]
-        public string SitioWebGratuito { get { return (string)EvaluateAlias("sitioWebGratuito"); } }
+        public string SitioWebGratuito { get { return (string)EvaluateAlias("SitioWebGratuito"); } }
 
         public PacCatalogo() : base() { }
 
@@ -88,10 +88,10 @@ namespace ElectronicDocumentServer.DataAcceslayer
     {
         [PersistentAlias("nombre")]
         [Size(120)]
-        public string Nombre { get { return (string)EvaluateAlias("nombre"); } }
+        public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
         [PersistentAlias("idInterno")]
-        public int IdInterno { get { return (int)EvaluateAlias("idInterno"); } }
+        public int IdInterno { get { return (int)EvaluateAlias("IdInterno"); } }
 
         public static PacLite Get(Session f, int s)
         {

@@ -66,37 +66,37 @@ namespace ElectronicDocumentServer.DataAcceslayer
     public class ProcesoCatalogo : ObjectLiteBase
     {
         [PersistentAlias("serie")]
-        public string Serie { get { return (string)EvaluateAlias("serie"); } }
+        public string Serie { get { return (string)EvaluateAlias("Serie"); } }
 
         [PersistentAlias("folio")]
-        public long? Folio { get { return (long?)EvaluateAlias("folio"); } }
+        public long? Folio { get { return (long?)EvaluateAlias("Folio"); } }
 
         [PersistentAlias("rfcEmisor")]
-        public string RfcEmisor { get { return (string)EvaluateAlias("rfcEmisor"); } }
+        public string RfcEmisor { get { return (string)EvaluateAlias("RfcEmisor"); } }
 
         [PersistentAlias("rfcReceptor")]
-        public string RfcReceptor { get { return (string)EvaluateAlias("rfcReceptor"); } }
+        public string RfcReceptor { get { return (string)EvaluateAlias("RfcReceptor"); } }
 
         [PersistentAlias("fecha")]
-        public DateTime Fecha { get { return (DateTime)EvaluateAlias("fecha"); } }
+        public DateTime Fecha { get { return (DateTime)EvaluateAlias("Fecha"); } }
 
         [PersistentAlias("hora")]
-        public DateTime Hora { get { return (DateTime)EvaluateAlias("hora"); } }
+        public DateTime Hora { get { return (DateTime)EvaluateAlias("Hora"); } }
 
         [PersistentAlias("nombreArchivo")]
-        public string NombreArchivo { get { return (string)EvaluateAlias("nombreArchivo"); } }
+        public string NombreArchivo { get { return (string)EvaluateAlias("NombreArchivo"); } }
 
         [PersistentAlias("fechaDocumento")]
-        public DateTime? FechaDocumento { get { return (DateTime?)EvaluateAlias("fechaDocumento"); } }
+        public DateTime? FechaDocumento { get { return (DateTime?)EvaluateAlias("FechaDocumento"); } }
 
         [PersistentAlias("horaDocumento")]
-        public DateTime? HoraDocumento { get { return (DateTime?)EvaluateAlias("horaDocumento"); } }
+        public DateTime? HoraDocumento { get { return (DateTime?)EvaluateAlias("HoraDocumento"); } }
 
         [PersistentAlias("prioridad")]
-        public byte Prioridad { get { return (byte)EvaluateAlias("prioridad"); } }
+        public byte Prioridad { get { return (byte)EvaluateAlias("Prioridad"); } }
 
         [PersistentAlias("tipoArchivo")]
-        public byte TipoArchivo { get { return (byte)EvaluateAlias("tipoArchivo"); } }
+        public byte TipoArchivo { get { return (byte)EvaluateAlias("TipoArchivo"); } }
 
         public ProcesoCatalogo(Session f) : base(f) { }
 
@@ -107,13 +107,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
     public class ProcesoFileLite : ObjectLiteBase
     {
         [PersistentAlias("archivo")]
-        public byte[] Archivo { get { return (byte[])EvaluateAlias("archivo"); } }
+        public byte[] Archivo { get { return (byte[])EvaluateAlias("Archivo"); } }
 
         [PersistentAlias("tipoArchivo")]
-        public TipoArchivo TipoArchivo { get { return (TipoArchivo)EvaluateAlias("tipoArchivo"); } }
+        public TipoArchivo TipoArchivo { get { return (TipoArchivo)EvaluateAlias("TipoArchivo"); } }
 
         [PersistentAlias("nombreArchivo")]
-        public string NombreArchivo { get { return (string)EvaluateAlias("nombreArchivo"); } }
+        public string NombreArchivo { get { return (string)EvaluateAlias("NombreArchivo"); } }
 
         public ProcesoFileLite(Session f) : base(f) { }
 

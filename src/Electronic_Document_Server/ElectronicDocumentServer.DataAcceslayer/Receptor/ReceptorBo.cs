@@ -16,11 +16,11 @@ namespace ElectronicDocumentServer.DataAcceslayer
     {
         [Size(120)]
         [PersistentAlias("nombre")]
-        public string Nombre { get { return (string)EvaluateAlias("nombre"); } }
+        public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
         [Size(13)]
         [PersistentAlias("rfc")]
-        public string RFC { get { return (string)EvaluateAlias("rfc"); } }
+        public string RFC { get { return (string)EvaluateAlias("RFC"); } }
 
         protected ReceptorCatalogo() : base() { }
 
