@@ -38,6 +38,8 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class SizeAttribute : Attribute
     {
+        public const int Unlimited = -1;
+
         public SizeAttribute(int size) { }
     }
 

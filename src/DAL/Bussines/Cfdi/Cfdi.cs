@@ -227,14 +227,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Sello del emisor
         /// </summary>
-        [Size(20)]
+        [Size(SizeAttribute.Unlimited)]
         [Persistent("SELLOEMISOR")]
         public string SelloEmisor { get; set; }
 
         /// <summary>
         /// Sello del sat
         /// </summary>
-        [Size(20)]
+        [Size(SizeAttribute.Unlimited)]
         [Persistent("SELLOSAT")]
         public string SelloSat { get; set; }
 
