@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -35,10 +36,17 @@ namespace DorraTix.Common
             Process[] foundProcesses = Process.GetProcessesByName(currentProc.ProcessName);
             foreach (Process foundProcess in foundProcesses.Where(pr => pr.Id != currentProc.Id))
             {
-                if ((foundProcess.MainModule.FileName == currentProc.MainModule.FileName) && (foundProcess.MainWindowHandle != IntPtr.Zero))
+                try
                 {
-                    processHandleId = foundProcess.Id;
-                    return true;
+                    if ((foundProcess.MainModule.FileName == currentProc.MainModule.FileName) && (foundProcess.MainWindowHandle != IntPtr.Zero))
+                    {
+                        processHandleId = foundProcess.Id;
+                        return true;
+                    }
+                }
+                catch (Win32Exception)
+                {
+                    // Otro usuario u otra arquitectura: no es una instancia de esta aplicacion.
                 }
             }
 
