@@ -14,7 +14,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string Nombre { get => default(string); set { } }
         [Persistent("IDESTADO"), Association("Estado_Ciudades")]
         public EstadoBo Estado { get => default(EstadoBo); set { } }
-        public CiudadBo(Session f) { }
+        public CiudadBo(Session f) : base(f) { }
         public CiudadBo() { }
         internal static bool DisableRole() { return true; }
         internal static bool QueryRole() { return true; }
@@ -31,7 +31,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string NombreEstado { get { return default(string); } }
         [Size(50), PersistentAlias("nombrePais")]
         public string NombrePais { get { return default(string); } }
-        public CiudadCatalogo(Session f) { }
+        public CiudadCatalogo(Session f) : base(f) { }
         public CiudadCatalogo() { }
         internal static bool FillRole() { return true; }
         internal static bool InitRole() { return true; }
@@ -48,7 +48,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string NombreEstado { get { return default(string); } }
         [Size(50), PersistentAlias("nombrePais")]
         public string NombrePais { get { return default(string); } }
-        public CiudadLite(Session f) { }
+        public CiudadLite(Session f) : base(f) { }
         public CiudadLite() { }
         internal static bool CustomizeRole() { return true; }
         internal static bool TestRole() { return true; }
@@ -92,7 +92,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return default(PrintedRepresentationType); }
         }
 
-        public CfdiFileLite(Session f) { }
+        public CfdiFileLite(Session f) : base(f) { }
         public CfdiFileLite() { }
         internal static bool EnableRole() { return true; }
         internal static bool RegisterRole() { return true; }
@@ -124,7 +124,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return default(PrintedRepresentationType); }
         }
 
-        public CfdiImpresionFileLite(Session f) { }
+        public CfdiImpresionFileLite(Session f) : base(f) { }
         public CfdiImpresionFileLite() { }
         internal static bool LoginRole() { return true; }
         internal static bool PushRole() { return true; }
@@ -162,7 +162,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return default(string); }
         }
 
-        public CfdiReportLite(Session f) { }
+        public CfdiReportLite(Session f) : base(f) { }
         public CfdiReportLite() { }
         internal static bool InterruptRole() { return true; }
         internal static bool ValidateRole() { return true; }
@@ -173,7 +173,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [MapInheritance(MapInheritanceType.ParentTable), Persistent("EMISOR")]
     public class EmisorBo : EnteBo
     {
-        public EmisorBo(Session f) { }
+        public EmisorBo(Session f) : base(f) { }
         public EmisorBo() { }
         internal static bool ExcludeRole() { return true; }
         internal static bool DefineRole() { return true; }
@@ -189,7 +189,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [Size(13), PersistentAlias("rfc")]
         public string RFC { get { return default(string); } }
         protected EmisorCatalogo() { }
-        protected EmisorCatalogo(Session f) { }
+        protected EmisorCatalogo(Session f) : base(f) { }
         internal static bool IncludeRole() { return true; }
         internal static bool CollectRole() { return true; }
     }
@@ -205,7 +205,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string Nombre { get { return default(string); } }
         [Size(13), PersistentAlias("rfc")]
         public string Rfc { get { return default(string); } }
-        public EmisorLite(Session f) { }
+        public EmisorLite(Session f) : base(f) { }
         public EmisorLite() { }
         internal static bool CountRole() { return true; }
         internal static bool ConcatRole() { return true; }
@@ -220,7 +220,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string Nombre { get => default(string); set { } }
         [Size(13), Persistent("RFC")]
         public string Rfc { get => default(string); set { } }
-        protected EnteBo(Session f) { }
+        protected EnteBo(Session f) : base(f) { }
         protected EnteBo() { }
         internal static bool RevertRole() { return true; }
         internal static bool StartFactory() { return true; }
@@ -238,7 +238,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [Aggregated, Browsable(false)]
         public XPCollection<CiudadBo> Ciudades { get { return default(XPCollection<CiudadBo>); } }
 
-        public EstadoBo(Session f) { }
+        public EstadoBo(Session f) : base(f) { }
         public EstadoBo() { }
         internal static bool WriteFactory() { return true; }
         internal static bool PrepareFactory() { return true; }
@@ -246,14 +246,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
     #endregion
 
     #region EstadoCatalogo
-    [Persistent("VESTADOLITE")]
+    [Persistent("VESTADOCATALOGO")]
     public class EstadoCatalogo : ObjectLiteBase
     {
         [Size(100), PersistentAlias("nombre")]
         public string Nombre { get { return default(string); } }
         [DisplayName("Nombre del país"), Size(50), PersistentAlias("nombrePais")]
         public string NombrePais { get { return default(string); } }
-        public EstadoCatalogo(Session f) { }
+        public EstadoCatalogo(Session f) : base(f) { }
         public EstadoCatalogo() { }
         internal static bool ChangeFactory() { return true; }
         internal static bool CallFactory() { return true; }
@@ -261,14 +261,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
     #endregion
 
     #region EstadoLite
-    [Persistent("VESTADOCATALOGO")]
+    [Persistent("VESTADOLITE")]
     public class EstadoLite : ObjectLiteBase
     {
         [Size(100), PersistentAlias("nombre")]
         public string Nombre { get { return default(string); } }
         [DisplayName("Nombre del país"), Size(50), PersistentAlias("nombrePais")]
         public string NombrePais { get { return default(string); } }
-        public EstadoLite(Session f) { }
+        public EstadoLite(Session f) : base(f) { }
         public EstadoLite() { }
         internal static bool MapFactory() { return true; }
         internal static bool AssetFactory() { return true; }
@@ -296,7 +296,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public static string CalculateInternalName(string f) { return default(string); }
         public override void AfterConstruction() { }
         public static void Initialize() { }
-        public MonedaBo(Session f) { }
+        public MonedaBo(Session f) : base(f) { }
         public MonedaBo() { }
         internal static bool MoveFactory() { return true; }
         internal static bool StopFactory() { return true; }
@@ -315,7 +315,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string Clave { get { return default(string); } }
         [Size(5), PersistentAlias("referencia")]
         public string Referencia { get { return default(string); } }
-        public MonedaCatalogo(Session f) { }
+        public MonedaCatalogo(Session f) : base(f) { }
         public MonedaCatalogo() { }
         internal static bool NewFactory() { return true; }
         internal static bool LogoutFactory() { return true; }

@@ -67,7 +67,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     /// <summary>
     /// Clase usada para hacer busquedas de estados en la base de datos para <see cref="EstadoBo"/>
     /// </summary>
-    [Persistent("VESTADOCATALOGO")]
+    [Persistent("VESTADOLITE")]
     public class EstadoLite : ObjectLiteBase
     {
         #region Persistent Properties
@@ -101,7 +101,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     /// <summary>
     /// Clase usada para hacer busquedas de catalogo en la base de datos para <see cref="EstadoBo"/>
     /// </summary>
-    [Persistent("VESTADOLITE")]
+    [Persistent("VESTADOCATALOGO")]
     public class EstadoCatalogo : ObjectLiteBase
     {
         #region Persistent Properties
