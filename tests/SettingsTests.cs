@@ -62,7 +62,7 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
             ElectronicMailInformation mail = new ElectronicMailInformation();
             mail.Load(Parameters());
             Assert.Equal(443, mail.Port);
-            Assert.Null(mail.Subject);
+            Assert.Equal("Resultados de envío de comprobantes", mail.Subject);
         }
 
         [Fact]

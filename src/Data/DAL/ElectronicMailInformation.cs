@@ -62,8 +62,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
             From = ParametrosBo.LoadString(f, "SendMails_ReplyAdress", null);
             Priority = (PriorityElectronicMail) ParametrosBo.LoadInt(f, "SendMails_Priority", (int) PriorityElectronicMail.NoPriority);
             FileToSend = (FileToSendElectronicMail) ParametrosBo.LoadInt(f, "SendMails_FilesToSend", (int) FileToSendElectronicMail.Both);
-            Subject = ParametrosBo.LoadString(f, "SendMails_Subject", null);
-            Message = ParametrosBo.LoadString(f, "SendMails_Message", null);
+            Subject = ParametrosBo.LoadString(f, "SendMails_Subject", Subject);
+            Message = ParametrosBo.LoadString(f, "SendMails_Message", Message);
         }
 
         public override void AfterConstruction()

@@ -24,7 +24,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             }
             catch
             {
-                path = "";
+                throw;
             }
             return path;
         }
@@ -58,7 +58,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            DirectoryToWatch = ConnectThread(DirectoryToWatch);
+            DirectoryToWatch = null;
             StandByTime = 500;
             Attempts = 30;
             UseTable = true;
