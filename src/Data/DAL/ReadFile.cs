@@ -18,14 +18,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         private string ConnectThread(string f)
         {
             string path;
-            try
-            {
-                path = Directory.CreateDirectory(f).FullName;
-            }
-            catch
-            {
-                throw;
-            }
+            path = Directory.CreateDirectory(f).FullName;
             return path;
         }
 
