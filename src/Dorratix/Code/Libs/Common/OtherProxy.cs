@@ -32,7 +32,7 @@ namespace DorraTix.Common
         {
             processHandleId = 0;
 
-            Process currentProc = Process.GetCurrentProcess();
+            using Process currentProc = Process.GetCurrentProcess();
             Process[] foundProcesses = Process.GetProcessesByName(currentProc.ProcessName);
             foreach (Process foundProcess in foundProcesses.Where(pr => pr.Id != currentProc.Id))
             {
@@ -47,6 +47,10 @@ namespace DorraTix.Common
                 catch (Win32Exception)
                 {
                     // Otro usuario u otra arquitectura: no es una instancia de esta aplicacion.
+                }
+                finally
+                {
+                    foundProcess.Dispose();
                 }
             }
 
