@@ -17,9 +17,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         private string ConnectThread(string f)
         {
-            string path;
-            path = Directory.CreateDirectory(f).FullName;
-            return path;
+            return Directory.CreateDirectory(f).FullName;
         }
 
         public void Save(Session f)
