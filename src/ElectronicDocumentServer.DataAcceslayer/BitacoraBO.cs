@@ -114,7 +114,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         [Persistent("STATUS")]
         #region Status
-        [ValueConverter(typeof(RecordCollectionSpec))]
+        [ValueConverter(typeof(EnumByteConverter))]
         public StatusBitacora Status
         {
             get { return GetPropertyValue(() => Status); }
@@ -219,7 +219,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Prioridad en que se realizo el proceso
         /// </summary>
         [Persistent("PRIORIDAD")]
-        [ValueConverter(typeof(ContextDispatcherStub))]
+        [ValueConverter(typeof(PriorityProcessConverter))]
         #region Prioridad
         public PriorityProcess Prioridad
         {
@@ -247,7 +247,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Tipo de archivo para el proceso
         /// </summary>
         [Persistent("TIPOARCHIVO")]
-        [ValueConverter(typeof(IdentifierTemplateSerializer))]
+        [ValueConverter(typeof(TipoArchivoConverter))]
         #region TipoArchivo
         public TipoArchivo TipoArchivo
         {
@@ -303,7 +303,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Status en el que se encuentra al realizar el envio del correo electronico
         /// </summary>
         [Persistent("STATUSELECTRONICMAIL")]
-        [ValueConverter(typeof(TestsTestService))]
+        [ValueConverter(typeof(StatusElectronicMailConverter))]
         #region StatusElectronicMail
         public StatusElectronicMail StatusElectronicMail
         {
@@ -317,7 +317,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Status en el que se encuentra al realizar el envio de la representacion impresa y el xml del documento fiscal
         /// </summary>
         [Persistent("STATUSPRINTEDREPRESENTATION")]
-        [ValueConverter(typeof(ValueCollectionSpec))]
+        [ValueConverter(typeof(StatusPrintedRepresentationConverter))]
         #region StatusPrintedRepresentation
         public StatusPrintedRepresentation StatusPrintedRepresentation
         {

@@ -91,7 +91,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Status en el que se encuentra el Certificado
         /// </summary>
         [Persistent("STATUS")]
-        [ValueConverter(typeof(RecordCollectionSpec))]
+        [ValueConverter(typeof(EnumByteConverter))]
         #region Status
         public StatusCertificadoSello Status
         {

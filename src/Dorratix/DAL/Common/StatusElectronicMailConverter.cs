@@ -1,14 +1,11 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using System;
-using System.Collections.Concurrent;
-using System.Security.Cryptography;
-using System.Security;
 using System.Runtime.CompilerServices;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
-    class ContextDispatcherStub : ValueConverter
+    class StatusElectronicMailConverter : ValueConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
@@ -19,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return value == null ? null : (object)(PriorityProcess)Convert.ToByte(value);
+            return value == null ? null : (object)(StatusElectronicMail)Convert.ToByte(value);
         }
 
         public override Type StorageType
@@ -28,6 +25,4 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return typeof(byte); }
         }
     }
-
-    class PriorityProcessConverter : ContextDispatcherStub { }
 }

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
-    class RecordCollectionSpec : ValueConverter
+    class StatusPrintedRepresentationConverter : ValueConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return value == null ? null : (object)Convert.ToByte(value);
+            return value == null ? null : (object)(StatusPrintedRepresentation)Convert.ToByte(value);
         }
 
         public override Type StorageType
@@ -25,8 +25,4 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return typeof(byte); }
         }
     }
-
-    class StatusCfdiConverter : RecordCollectionSpec { }
-    class PrintedRepresentationTypeConverter : RecordCollectionSpec { }
-    class CfdiTypeConverter : RecordCollectionSpec { }
 }

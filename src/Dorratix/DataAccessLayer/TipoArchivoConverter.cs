@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
-    class TestsTestService : ValueConverter
+    class TipoArchivoConverter : ValueConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return value == null ? null : (object)(StatusElectronicMail)Convert.ToByte(value);
+            return value == null ? null : (object)(TipoArchivo)Convert.ToByte(value);
         }
 
         public override Type StorageType
@@ -25,6 +25,4 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return typeof(byte); }
         }
     }
-
-    class StatusElectronicMailConverter : TestsTestService { }
 }

@@ -1,11 +1,14 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using System;
+using System.Collections.Concurrent;
+using System.Security.Cryptography;
+using System.Security;
 using System.Runtime.CompilerServices;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
-    class IdentifierTemplateSerializer : ValueConverter
+    class PriorityProcessConverter : ValueConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertToStorageType(object value)
@@ -16,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertFromStorageType(object value)
         {
-            return value == null ? null : (object)(TipoArchivo)Convert.ToByte(value);
+            return value == null ? null : (object)(PriorityProcess)Convert.ToByte(value);
         }
 
         public override Type StorageType
@@ -25,6 +28,4 @@ namespace ElectronicDocumentServer.DataAcceslayer
             get { return typeof(byte); }
         }
     }
-
-    class TipoArchivoConverter : IdentifierTemplateSerializer { }
 }
