@@ -10,9 +10,9 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
         {
             using (UnitOfWork uow = new UnitOfWork())
             {
-                ParametrosBo.AssetThread(uow, "Cadena", "valor");
-                ParametrosBo.LoginThread(uow, "Booleano", true);
-                ParametrosBo.MapThread(uow, "Entero", 42);
+                ParametrosBo.SaveString(uow, "Cadena", "valor");
+                ParametrosBo.SaveBool(uow, "Booleano", true);
+                ParametrosBo.SaveInt(uow, "Entero", 42);
                 ParametrosBo.Save(uow, "Archivo", new byte[] { 9, 8, 7 });
                 uow.CommitChanges();
             }
@@ -29,12 +29,12 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
         {
             using (UnitOfWork uow = new UnitOfWork())
             {
-                ParametrosBo.MapThread(uow, "Entero", 1);
-                ParametrosBo.MapThread(uow, "Entero", 2);
+                ParametrosBo.SaveInt(uow, "Entero", 1);
+                ParametrosBo.SaveInt(uow, "Entero", 2);
                 uow.CommitChanges();
             }
             Session session = new Session();
-            ParametrosBo.MapThread(session, "Entero", 3);
+            ParametrosBo.SaveInt(session, "Entero", 3);
             XPCollection<ParametrosBo> parameters = new XPCollection<ParametrosBo>(new Session());
             Assert.Single(parameters);
             Assert.Equal(3, ParametrosBo.LoadInt(parameters, "Entero", 0));
@@ -44,7 +44,7 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
         public void AValueOfAnotherTypeUnderTheSameNameIsNotLoaded()
         {
             Session session = new Session();
-            ParametrosBo.MapThread(session, "Nombre", 5);
+            ParametrosBo.SaveInt(session, "Nombre", 5);
             XPCollection<ParametrosBo> parameters = new XPCollection<ParametrosBo>(new Session());
             Assert.Equal("defecto", ParametrosBo.LoadString(parameters, "Nombre", "defecto"));
             Assert.False(ParametrosBo.LoadBool(parameters, "Nombre", false));

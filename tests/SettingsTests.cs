@@ -39,7 +39,7 @@ namespace ElectronicDocumentServer.DataAcceslayer.Tests
             Assert.False(loaded.UseTimer);
             Assert.Equal("despues.exe", loaded.ExecuteAfterProcess);
 
-            ParametrosBo.AssetThread(new Session(), "Print_Identify", "imprimir.exe");
+            ParametrosBo.SaveString(new Session(), "Print_Identify", "imprimir.exe");
             Assert.Equal("imprimir.exe", new FileCancel().ExecuteAfterProcess);
 
             IDataLayer layer = XpoDefault.DataLayer;

@@ -13,8 +13,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public override void Save(Session f)
         {
             base.Save(f);
-            ParametrosBo.MapThread(f, "Print_BarCodeType", Type == ImageFormat.Jpg ? 0 : 1);
-            ParametrosBo.MapThread(f, "Print_BarCodeSize", Size);
+            ParametrosBo.SaveInt(f, "Print_BarCodeType", Type == ImageFormat.Jpg ? 0 : 1);
+            ParametrosBo.SaveInt(f, "Print_BarCodeSize", Size);
         }
 
         public override void Load(XPCollection<ParametrosBo> f)

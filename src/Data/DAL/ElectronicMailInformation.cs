@@ -27,20 +27,20 @@ namespace ElectronicDocumentServer.DataAcceslayer
                 Subject = "Resultados de envío de comprobantes";
                 Message = "El proceso de envío de documentos es:";
             }
-            ParametrosBo.LoginThread(f, "SendMails_Enable", Send);
-            ParametrosBo.MapThread(f, "SendMails_Provider", (int)Provider);
-            ParametrosBo.LoginThread(f, "SendMails_SSLSecurity", SslSecurity);
-            ParametrosBo.LoginThread(f, "SendMails_Authentication", Authentication);
-            ParametrosBo.AssetThread(f, "SendMails_Domain", Domain);
-            ParametrosBo.AssetThread(f, "SendMails_Host", Host);
-            ParametrosBo.MapThread(f, "SendMails_Port", Port);
-            ParametrosBo.AssetThread(f, "SendMails_User", User);
-            ParametrosBo.AssetThread(f, "SendMails_Password", Password);
-            ParametrosBo.AssetThread(f, "SendMails_ReplyAdress", From);
-            ParametrosBo.MapThread(f, "SendMails_Priority", (int)Priority);
-            ParametrosBo.MapThread(f, "SendMails_FilesToSend", (int)FileToSend);
-            ParametrosBo.AssetThread(f, "SendMails_Subject", Subject);
-            ParametrosBo.AssetThread(f, "SendMails_Message", Message);
+            ParametrosBo.SaveBool(f, "SendMails_Enable", Send);
+            ParametrosBo.SaveInt(f, "SendMails_Provider", (int)Provider);
+            ParametrosBo.SaveBool(f, "SendMails_SSLSecurity", SslSecurity);
+            ParametrosBo.SaveBool(f, "SendMails_Authentication", Authentication);
+            ParametrosBo.SaveString(f, "SendMails_Domain", Domain);
+            ParametrosBo.SaveString(f, "SendMails_Host", Host);
+            ParametrosBo.SaveInt(f, "SendMails_Port", Port);
+            ParametrosBo.SaveString(f, "SendMails_User", User);
+            ParametrosBo.SaveString(f, "SendMails_Password", Password);
+            ParametrosBo.SaveString(f, "SendMails_ReplyAdress", From);
+            ParametrosBo.SaveInt(f, "SendMails_Priority", (int)Priority);
+            ParametrosBo.SaveInt(f, "SendMails_FilesToSend", (int)FileToSend);
+            ParametrosBo.SaveString(f, "SendMails_Subject", Subject);
+            ParametrosBo.SaveString(f, "SendMails_Message", Message);
         }
 
         public void Load(XPCollection<ParametrosBo> f)

@@ -15,13 +15,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void Save(Session f)
         {
-            ParametrosBo.AssetThread(f, "Pac_UserCode", UserCode);
-            ParametrosBo.AssetThread(f, "Pac_UserSupplierCode", UserSupplierCode);
-            ParametrosBo.MapThread(f, "Pac_Subsidiary", Subsidiary);
-            ParametrosBo.MapThread(f, "Pac_Type", Tipo);
-            ParametrosBo.AssetThread(f, "Pac_Identifier", Identificador);
-            ParametrosBo.AssetThread(f, "Pac_User", PaxUsuario);
-            ParametrosBo.AssetThread(f, "Pac_Password", PaxPassword);
+            ParametrosBo.SaveString(f, "Pac_UserCode", UserCode);
+            ParametrosBo.SaveString(f, "Pac_UserSupplierCode", UserSupplierCode);
+            ParametrosBo.SaveInt(f, "Pac_Subsidiary", Subsidiary);
+            ParametrosBo.SaveInt(f, "Pac_Type", Tipo);
+            ParametrosBo.SaveString(f, "Pac_Identifier", Identificador);
+            ParametrosBo.SaveString(f, "Pac_User", PaxUsuario);
+            ParametrosBo.SaveString(f, "Pac_Password", PaxPassword);
         }
 
         public void Load(XPCollection<ParametrosBo> f)

@@ -48,44 +48,44 @@ namespace ElectronicDocumentServer.DataAcceslayer
             set { SetPropertyValue("Archivo", ref archivo, value); }
         }
 
-        static internal void AssetThread(Session f, string s, string k)
+        static internal void SaveString(Session session, string name, string value)
         {
-            ParametrosBo parametro = f.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", s), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(f) { Nombre = s };
-            parametro.Cadena = k;
+            ParametrosBo parametro = session.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", name), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(session) { Nombre = name };
+            parametro.Cadena = value;
             parametro.Save();
         }
 
-        static internal void LoginThread(Session f, string s, bool k)
+        static internal void SaveBool(Session session, string name, bool value)
         {
-            ParametrosBo parametro = f.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", s), new UnaryOperator(UnaryOperatorType.IsNull, "Cadena"), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"))) ?? new ParametrosBo(f) { Nombre = s };
-            parametro.Boolean = k;
+            ParametrosBo parametro = session.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", name), new UnaryOperator(UnaryOperatorType.IsNull, "Cadena"), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"))) ?? new ParametrosBo(session) { Nombre = name };
+            parametro.Boolean = value;
             parametro.Save();
         }
 
-        static internal void MapThread(Session f, string s, int k)
+        static internal void SaveInt(Session session, string name, int value)
         {
-            ParametrosBo parametro = f.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", s), new UnaryOperator(UnaryOperatorType.IsNull, "Cadena"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(f) { Nombre = s };
-            parametro.Entero = k;
+            ParametrosBo parametro = session.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", name), new UnaryOperator(UnaryOperatorType.IsNull, "Cadena"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(session) { Nombre = name };
+            parametro.Entero = value;
             parametro.Save();
         }
 
-        static public void Save(Session f, string s, byte[] k)
+        static public void Save(Session session, string name, byte[] value)
         {
-            ParametrosBo parametro = f.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", s), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(f) { Nombre = s };
-            parametro.Archivo = k;
+            ParametrosBo parametro = session.FindObject<ParametrosBo>(PersistentCriteriaEvaluationBehavior.InTransaction, new GroupOperator(GroupOperatorType.And, new BinaryOperator("Nombre", name), new UnaryOperator(UnaryOperatorType.IsNull, "Entero"), new UnaryOperator(UnaryOperatorType.IsNull, "Boolean"))) ?? new ParametrosBo(session) { Nombre = name };
+            parametro.Archivo = value;
             parametro.Save();
         }
         
 
-        static public string LoadString(XPCollection<ParametrosBo> f, string s, string k) => f.FirstOrDefault(p => p.Nombre == s && p.Entero == null && p.Boolean == null)?.Cadena ?? k;
+        static public string LoadString(XPCollection<ParametrosBo> parameters, string name, string defaultValue) => parameters.FirstOrDefault(p => p.Nombre == name && p.Entero == null && p.Boolean == null)?.Cadena ?? defaultValue;
 
-        static public bool LoadBool(XPCollection<ParametrosBo> f, string s, bool k) => f.FirstOrDefault(p => p.Nombre == s && p.Cadena == null && p.Entero == null)?.Boolean ?? k;
+        static public bool LoadBool(XPCollection<ParametrosBo> parameters, string name, bool defaultValue) => parameters.FirstOrDefault(p => p.Nombre == name && p.Cadena == null && p.Entero == null)?.Boolean ?? defaultValue;
 
-        static public int LoadInt(XPCollection<ParametrosBo> f, string s, int k) => f.FirstOrDefault(p => p.Nombre == s && p.Cadena == null && p.Boolean == null)?.Entero ?? k;
+        static public int LoadInt(XPCollection<ParametrosBo> parameters, string name, int defaultValue) => parameters.FirstOrDefault(p => p.Nombre == name && p.Cadena == null && p.Boolean == null)?.Entero ?? defaultValue;
 
-        static public byte[] LoadFile(XPCollection<ParametrosBo> f, string s, byte[] k) => f.FirstOrDefault(p => p.Nombre == s && p.Entero == null && p.Boolean == null)?.Archivo ?? k;
+        static public byte[] LoadFile(XPCollection<ParametrosBo> parameters, string name, byte[] defaultValue) => parameters.FirstOrDefault(p => p.Nombre == name && p.Entero == null && p.Boolean == null)?.Archivo ?? defaultValue;
 
-        public ParametrosBo(Session f) : base(f) { }
+        public ParametrosBo(Session session) : base(session) { }
 
         public ParametrosBo() { }
     }

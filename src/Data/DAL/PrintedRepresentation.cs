@@ -19,12 +19,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public override void Save(Session f)
         {
             base.Save(f);
-            ParametrosBo.LoginThread(f, "Print_JoinSeries", JoinSeries);
-            ParametrosBo.AssetThread(f, "Print_FormatFacturacion", FormatFile);
-            ParametrosBo.AssetThread(f, "Print_FormatNomina", FormatNomina);
-            ParametrosBo.AssetThread(f, "Print_FormatConstancias", FormatConstancia);
-            ParametrosBo.MapThread(f, "Print_Type", Type == PrintedRepresentationType.Reducido ? 1 : 0);
-            ParametrosBo.LoginThread(f, "Print_ReduceSize", ReduceSize);
+            ParametrosBo.SaveBool(f, "Print_JoinSeries", JoinSeries);
+            ParametrosBo.SaveString(f, "Print_FormatFacturacion", FormatFile);
+            ParametrosBo.SaveString(f, "Print_FormatNomina", FormatNomina);
+            ParametrosBo.SaveString(f, "Print_FormatConstancias", FormatConstancia);
+            ParametrosBo.SaveInt(f, "Print_Type", Type == PrintedRepresentationType.Reducido ? 1 : 0);
+            ParametrosBo.SaveBool(f, "Print_ReduceSize", ReduceSize);
         }
 
         public override void Load(XPCollection<ParametrosBo> f)

@@ -23,14 +23,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public void Save(Session f)
         {
             DirectoryToWatch = ConnectThread(DirectoryToWatch ?? @"C:\SAT");
-            ParametrosBo.AssetThread(f, "Read_DirectoryToWatch", DirectoryToWatch);
-            ParametrosBo.MapThread(f, "Read_StandByTime", StandByTime);
-            ParametrosBo.MapThread(f, "Read_Attempts", Attempts);
-            ParametrosBo.LoginThread(f, "Read_UseTable", UseTable);
-            ParametrosBo.MapThread(f, "Read_ExecutionTime", ExecutionTime);
-            ParametrosBo.LoginThread(f, "Read_UseTimer", UseTimer);
-            ParametrosBo.MapThread(f, "Read_TimerInterval", TimerInterval);
-            ParametrosBo.AssetThread(f, "Read_ExecuteAfterProcess", ExecuteAfterProcess);
+            ParametrosBo.SaveString(f, "Read_DirectoryToWatch", DirectoryToWatch);
+            ParametrosBo.SaveInt(f, "Read_StandByTime", StandByTime);
+            ParametrosBo.SaveInt(f, "Read_Attempts", Attempts);
+            ParametrosBo.SaveBool(f, "Read_UseTable", UseTable);
+            ParametrosBo.SaveInt(f, "Read_ExecutionTime", ExecutionTime);
+            ParametrosBo.SaveBool(f, "Read_UseTimer", UseTimer);
+            ParametrosBo.SaveInt(f, "Read_TimerInterval", TimerInterval);
+            ParametrosBo.SaveString(f, "Read_ExecuteAfterProcess", ExecuteAfterProcess);
         }
 
 

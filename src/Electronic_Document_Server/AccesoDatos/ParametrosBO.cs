@@ -95,19 +95,19 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void Save(Session session)
         {
-            ParametrosBo.MapThread(session, "Integration_VersionCfdiType", (int)this.VersionCfdiType);
-            ParametrosBo.AssetThread(session, "Integration_DataFormatSeparator", this.DataFormatSeparator);
-            ParametrosBo.LoginThread(session, "Integration_WorkingInTestMode", this.WorkingInTestMode);
-            ParametrosBo.MapThread(session, "Integration_DocumentDateType", (int)this.DocumentDateType);
-            ParametrosBo.AssetThread(session, "Integration_PlaceOfIssue", this.PlaceOfIssue);
-            ParametrosBo.AssetThread(session, "Integration_MethodOfPayment", this.MethodOfPayment);
-            ParametrosBo.AssetThread(session, "Integration_AccountNumber", this.AccountNumber);
-            ParametrosBo.AssetThread(session, "Integration_TaxRegimen", this.TaxRegimen);
-            ParametrosBo.LoginThread(session, "Integration_ContinueWithAddenda", this.ContinueWithAddenda);
-            ParametrosBo.LoginThread(session, "Integration_HasOptionalData", this.HasOptionalData);
-            ParametrosBo.LoginThread(session, "Integration_HasElectronicMail", this.HasElectronicMail);
-            ParametrosBo.LoginThread(session, "Integration_DeleteAddendaToFormat", this.DeleteAddendaToFormat);
-            ParametrosBo.LoginThread(session, "Integration_SendToSoriana", this.SendToSoriana);
+            ParametrosBo.SaveInt(session, "Integration_VersionCfdiType", (int)this.VersionCfdiType);
+            ParametrosBo.SaveString(session, "Integration_DataFormatSeparator", this.DataFormatSeparator);
+            ParametrosBo.SaveBool(session, "Integration_WorkingInTestMode", this.WorkingInTestMode);
+            ParametrosBo.SaveInt(session, "Integration_DocumentDateType", (int)this.DocumentDateType);
+            ParametrosBo.SaveString(session, "Integration_PlaceOfIssue", this.PlaceOfIssue);
+            ParametrosBo.SaveString(session, "Integration_MethodOfPayment", this.MethodOfPayment);
+            ParametrosBo.SaveString(session, "Integration_AccountNumber", this.AccountNumber);
+            ParametrosBo.SaveString(session, "Integration_TaxRegimen", this.TaxRegimen);
+            ParametrosBo.SaveBool(session, "Integration_ContinueWithAddenda", this.ContinueWithAddenda);
+            ParametrosBo.SaveBool(session, "Integration_HasOptionalData", this.HasOptionalData);
+            ParametrosBo.SaveBool(session, "Integration_HasElectronicMail", this.HasElectronicMail);
+            ParametrosBo.SaveBool(session, "Integration_DeleteAddendaToFormat", this.DeleteAddendaToFormat);
+            ParametrosBo.SaveBool(session, "Integration_SendToSoriana", this.SendToSoriana);
         }
 
         public void Load(XPCollection<ParametrosBo> parameters)
@@ -185,8 +185,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// </summary>
         public void Save(Session session)
         {
-            ParametrosBo.AssetThread(session, "Application_DataBaseVersion", this.DataBaseVersion);
-            ParametrosBo.LoginThread(session, "Application_NewInstallation", this.NewInstallation);
+            ParametrosBo.SaveString(session, "Application_DataBaseVersion", this.DataBaseVersion);
+            ParametrosBo.SaveBool(session, "Application_NewInstallation", this.NewInstallation);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void Save(Session session)
         {
-            ParametrosBo.LoginThread(session, "Other_CaptureCfdiForm", this.CaptureCfdiForm);
+            ParametrosBo.SaveBool(session, "Other_CaptureCfdiForm", this.CaptureCfdiForm);
         }
 
         public void Load(XPCollection<ParametrosBo> parameters)

@@ -16,10 +16,10 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public virtual void Save(Session f)
         {
-            ParametrosBo.LoginThread(f, $"{nameof(CreateFile)}", this.CreateFile);
-            ParametrosBo.LoginThread(f, $"{nameof(SaveToFile)}", this.SaveToFile);
-            ParametrosBo.LoginThread(f, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
-            ParametrosBo.AssetThread(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
+            ParametrosBo.SaveBool(f, $"{nameof(CreateFile)}", this.CreateFile);
+            ParametrosBo.SaveBool(f, $"{nameof(SaveToFile)}", this.SaveToFile);
+            ParametrosBo.SaveBool(f, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
+            ParametrosBo.SaveString(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
         }
 
         public virtual void Load(XPCollection<ParametrosBo> f)

@@ -23,7 +23,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [Persistent("ARCHIVO")]
         public byte[] Archivo { get; set; }
 
-        internal static void ComputeProcess(Session f, string s, string @as)
+        internal static void SaveString(Session f, string s, string @as)
         {
             var i = (ParametrosBo)f.FindObject(typeof(ParametrosBo), new BinaryOperator("Nombre", s));
             if (i != null)
@@ -37,7 +37,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             return;
         }
         
-        internal static void MapProcess(Session f, string s, bool @as) 
+        internal static void SaveBool(Session f, string s, bool @as) 
         {
             var i = (ParametrosBo)f.FindObject(typeof(ParametrosBo), new BinaryOperator("Nombre", s));
             if (i != null)
@@ -51,7 +51,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             return;
         }
         
-        internal static void ExcludeProcess(Session f, string s, Int32 @as) 
+        internal static void SaveInt(Session f, string s, Int32 @as) 
         {
             var i = (ParametrosBo)f.FindObject(typeof(ParametrosBo), new BinaryOperator("Nombre",s));
             if (i != null)

@@ -44,7 +44,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
             ParametrosBo.Save(session, Certificado, certificate);
             ParametrosBo.Save(session, LlavePrivada, privateKey);
-            ParametrosBo.AssetThread(session, Contrasena, password);
+            ParametrosBo.SaveString(session, Contrasena, password);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
