@@ -283,7 +283,7 @@ namespace ElectronicDocumentServer.DataAcceslayer {
       /// Retorna el Id del registro.
       /// </summary>
       /// <returns></returns>
-      private Int64 SetupProcess() {
+      private Int64 CreateRecordId() {
          return 0;
       }
 

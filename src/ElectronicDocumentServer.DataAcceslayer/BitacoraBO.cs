@@ -385,7 +385,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             this.Hora = day;
         }
 
-        private long SetupThread()
+        private long CreateRecordId()
         {
             StringBuilder st = new StringBuilder();
             st.AppendFormat("{0}", System.Threading.Thread.CurrentThread.ManagedThreadId);

@@ -15,14 +15,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public int TimerInterval { get; set; }
         public string ExecuteAfterProcess { get; set; }
 
-        private string ConnectThread(string f)
+        private string CreateDirectory(string directory)
         {
-            return Directory.CreateDirectory(f).FullName;
+            return Directory.CreateDirectory(directory).FullName;
         }
 
         public void Save(Session f)
         {
-            DirectoryToWatch = ConnectThread(DirectoryToWatch ?? @"C:\SAT");
+            DirectoryToWatch = CreateDirectory(DirectoryToWatch ?? @"C:\SAT");
             ParametrosBo.SaveString(f, "Read_DirectoryToWatch", DirectoryToWatch);
             ParametrosBo.SaveInt(f, "Read_StandByTime", StandByTime);
             ParametrosBo.SaveInt(f, "Read_Attempts", Attempts);
@@ -61,7 +61,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public virtual void SetByDefault(string f)
         {
-            DirectoryToWatch = ConnectThread(f);
+            DirectoryToWatch = CreateDirectory(f);
             //f -> directorio por defecto de conexion
         }
 

@@ -198,9 +198,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Inicializa la clase con una sesión del contexto.
         /// </summary>
-        /// <param name="suction">Sesión del contexto a utilizar.</param>
-        public ProcesoCatalogo(Session suction)
-            : base(suction)
+        /// <param name="session">Sesión del contexto a utilizar.</param>
+        public ProcesoCatalogo(Session session)
+            : base(session)
         {
 
         }
@@ -248,9 +248,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Inicializa la clase con una sesión del contexto.
         /// </summary>
-        /// <param name="suction">Sesión del contexto a utilizar.</param>
-        public ProcesoFileLite(Session suction)
-            : base(suction)
+        /// <param name="session">Sesión del contexto a utilizar.</param>
+        public ProcesoFileLite(Session session)
+            : base(session)
         {
 
         }

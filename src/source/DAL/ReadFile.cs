@@ -16,12 +16,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public int TimerInterval { get; set; }
         public string ExecuteAfterProcess { get; set; }
 
-        private string SortProcess(string f) 
+        private string GetKnownExtension(string fileName)
         {
-            var stopMapper = new string[] { ".xml", ".sda", ".ack", ".dat", ".ack2" };
-            var pieces = f.Split('.');
-            var index = Array.IndexOf(stopMapper, '.' + pieces[pieces.Length - 1].ToLower());
-            return (index > -1 ? stopMapper[index] : "");
+            var extensions = new string[] { ".xml", ".sda", ".ack", ".dat", ".ack2" };
+            var pieces = fileName.Split('.');
+            var index = Array.IndexOf(extensions, '.' + pieces[pieces.Length - 1].ToLower());
+            return (index > -1 ? extensions[index] : "");
         }
 
         public void Save(Session f)

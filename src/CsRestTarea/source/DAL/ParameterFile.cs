@@ -34,12 +34,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
             base.AfterConstruction();
         }
-        private string RateProcess(string f)
+        private string AddFinalBackslash(string path)
         {
-            if (f[f.Length - 1] != '\\')
-                return f + '\\';
+            if (path[path.Length - 1] != '\\')
+                return path + '\\';
             else
-                return f;
+                return path;
         }
 
         protected ParameterFile(Session f) : base(f) { }

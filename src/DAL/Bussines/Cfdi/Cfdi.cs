@@ -283,17 +283,17 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Metodo que verifica que un objeto cfdi exista
         /// </summary>
         /// <param name="connectionString">cadena de conexion</param>
-        /// <param name="uuidD">guid</param>
+        /// <param name="uuid">guid</param>
         /// <param name="result">folio encontrado</param>
         /// <returns></returns>
-        public static bool IsThereAny(string connectionString, string uuidD, out string result)
+        public static bool IsThereAny(string connectionString, string uuid, out string result)
         {
             result = string.Empty;
             using (IDataLayer dataLayer = XpoDefault.GetDataLayer(connectionString, AutoCreateOption.None))
             using (Session s = new Session(dataLayer))
             {
                 object folio = s.Evaluate<CfdiBO>(CriteriaOperator.Parse("folio"),
-                    CriteriaOperator.Parse("uuid=?", uuidD));
+                    CriteriaOperator.Parse("uuid=?", uuid));
                 if (folio == null)
                     return false;
                 result = folio.ToString();
