@@ -52,8 +52,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="EstadoBo"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public EstadoBo(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public EstadoBo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="EstadoBo"/>
@@ -87,8 +87,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="EstadoLite"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public EstadoLite(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public EstadoLite(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="EstadoLite"/>
@@ -121,8 +121,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="EstadoCatalogo"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public EstadoCatalogo(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public EstadoCatalogo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="EstadoCatalogo"/>

@@ -118,8 +118,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="MonedaBo"/>
         /// </summary>
-        /// <param name="s">DataLayer utilizado por esta clase</param>
-        public MonedaBo(Session s) : base(s) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public MonedaBo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="MonedaBo"/>
@@ -170,8 +170,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="MonedaCatalogo"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public MonedaCatalogo(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public MonedaCatalogo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="MonedaCatalogo"/>
@@ -247,12 +247,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Método para buscar el registro en la base de datos correspondiente al parametro deseado.
         /// </summary>
         /// <param name="key">Nombre a buscar en la base de datos</param>
-        /// <param name="s">Sesión utilizada para la consulta</param>
+        /// <param name="session">Sesión utilizada para la consulta</param>
         /// <returns>Regresa el objeto encontrado o null si no existe.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MonedaLite GetByName(string key, Session s)
+        public static MonedaLite GetByName(string key, Session session)
         {
-            return s.FindObject<MonedaLite>(new BinaryOperator("Nombre", key));
+            return session.FindObject<MonedaLite>(new BinaryOperator("Nombre", key));
         }
 
         #endregion
@@ -261,12 +261,12 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Regresa la moneda por defecto que exista en el sistema.
         /// </summary>
-        /// <param name="f">Datalayer para busqueda en la base de definiciones.</param>
+        /// <param name="session">Datalayer para busqueda en la base de definiciones.</param>
         /// <returns>Moneda por defecto configurada.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MonedaLite GetDefault(Session f)
+        public static MonedaLite GetDefault(Session session)
         {
-            return f.FindObject<MonedaLite>(new BinaryOperator("PorDefecto", true));
+            return session.FindObject<MonedaLite>(new BinaryOperator("PorDefecto", true));
         }
 
         #endregion
@@ -275,8 +275,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="MonedaLite"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public MonedaLite(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public MonedaLite(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="MonedaLite"/>

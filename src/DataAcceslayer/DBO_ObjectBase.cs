@@ -48,8 +48,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="ObjectBase"/>
         /// </summary>
-        /// <param name="s">DataLayer utilizado por esta clase</param>
-        protected ObjectBase(Session s) : base(s) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        protected ObjectBase(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="ObjectBase"/>
@@ -87,7 +87,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         #region Constructors
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected BussinesObjectBase(Session s) : base(s) { }
+        protected BussinesObjectBase(Session session) : base(session) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BussinesObjectBase() : base() { }
@@ -106,9 +106,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="ObjectLiteBase"/>
         /// </summary>
-        /// <param name="s">DataLayer utilizado por esta clase</param>
+        /// <param name="session">DataLayer utilizado por esta clase</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected ObjectLiteBase(Session s) : base(s) { }
+        protected ObjectLiteBase(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="ObjectLiteBase"/>

@@ -44,8 +44,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="PaisBo"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public PaisBo(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public PaisBo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="PaisBo"/>
@@ -73,8 +73,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="PaisCatalogo"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public PaisCatalogo(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public PaisCatalogo(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="PaisCatalogo"/>
@@ -103,8 +103,8 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Constructor para la clase <see cref="PaisLite"/>
         /// </summary>
-        /// <param name="f">DataLayer utilizado por esta clase</param>
-        public PaisLite(Session f) : base(f) { }
+        /// <param name="session">DataLayer utilizado por esta clase</param>
+        public PaisLite(Session session) : base(session) { }
 
         /// <summary>
         /// Constructor para la clase <see cref="PaisLite"/>

@@ -10,18 +10,18 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public ImageFormat Type { get; set; }
         public int Size { get; set; } 
 
-        public override void Save(Session f)
+        public override void Save(Session session)
         {
-            base.Save(f);
-            ParametrosBo.SaveInt(f, "Print_BarCodeType", Type == ImageFormat.Jpg ? 0 : 1);
-            ParametrosBo.SaveInt(f, "Print_BarCodeSize", Size);
+            base.Save(session);
+            ParametrosBo.SaveInt(session, "Print_BarCodeType", Type == ImageFormat.Jpg ? 0 : 1);
+            ParametrosBo.SaveInt(session, "Print_BarCodeSize", Size);
         }
 
-        public override void Load(XPCollection<ParametrosBo> f)
+        public override void Load(XPCollection<ParametrosBo> parameters)
         {
-            base.Load(f);
-            Type = ParametrosBo.LoadInt(f, "Print_BarCodeType", 0) == 0 ? ImageFormat.Jpg : ImageFormat.Png;
-            Size = ParametrosBo.LoadInt(f, "Print_BarCodeSize", 100);
+            base.Load(parameters);
+            Type = ParametrosBo.LoadInt(parameters, "Print_BarCodeType", 0) == 0 ? ImageFormat.Jpg : ImageFormat.Png;
+            Size = ParametrosBo.LoadInt(parameters, "Print_BarCodeSize", 100);
         }
 
         public override void AfterConstruction()
@@ -38,7 +38,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             this.Size = 100;
         }
 
-        public BarCode(Session f) : base(f) { }
+        public BarCode(Session session) : base(session) { }
 
         public BarCode() { }
     }

@@ -20,50 +20,50 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string Subject { get; set; }
         public string Message { get; set; }
 
-        public void Save(Session f)
+        public void Save(Session session)
         {
             if (Subject == null && Message == null)
             {
                 Subject = "Resultados de envío de comprobantes";
                 Message = "El proceso de envío de documentos es:";
             }
-            ParametrosBo.SaveBool(f, "SendMails_Enable", Send);
-            ParametrosBo.SaveInt(f, "SendMails_Provider", (int)Provider);
-            ParametrosBo.SaveBool(f, "SendMails_SSLSecurity", SslSecurity);
-            ParametrosBo.SaveBool(f, "SendMails_Authentication", Authentication);
-            ParametrosBo.SaveString(f, "SendMails_Domain", Domain);
-            ParametrosBo.SaveString(f, "SendMails_Host", Host);
-            ParametrosBo.SaveInt(f, "SendMails_Port", Port);
-            ParametrosBo.SaveString(f, "SendMails_User", User);
-            ParametrosBo.SaveString(f, "SendMails_Password", Password);
-            ParametrosBo.SaveString(f, "SendMails_ReplyAdress", From);
-            ParametrosBo.SaveInt(f, "SendMails_Priority", (int)Priority);
-            ParametrosBo.SaveInt(f, "SendMails_FilesToSend", (int)FileToSend);
-            ParametrosBo.SaveString(f, "SendMails_Subject", Subject);
-            ParametrosBo.SaveString(f, "SendMails_Message", Message);
+            ParametrosBo.SaveBool(session, "SendMails_Enable", Send);
+            ParametrosBo.SaveInt(session, "SendMails_Provider", (int)Provider);
+            ParametrosBo.SaveBool(session, "SendMails_SSLSecurity", SslSecurity);
+            ParametrosBo.SaveBool(session, "SendMails_Authentication", Authentication);
+            ParametrosBo.SaveString(session, "SendMails_Domain", Domain);
+            ParametrosBo.SaveString(session, "SendMails_Host", Host);
+            ParametrosBo.SaveInt(session, "SendMails_Port", Port);
+            ParametrosBo.SaveString(session, "SendMails_User", User);
+            ParametrosBo.SaveString(session, "SendMails_Password", Password);
+            ParametrosBo.SaveString(session, "SendMails_ReplyAdress", From);
+            ParametrosBo.SaveInt(session, "SendMails_Priority", (int)Priority);
+            ParametrosBo.SaveInt(session, "SendMails_FilesToSend", (int)FileToSend);
+            ParametrosBo.SaveString(session, "SendMails_Subject", Subject);
+            ParametrosBo.SaveString(session, "SendMails_Message", Message);
         }
 
-        public void Load(XPCollection<ParametrosBo> f)
+        public void Load(XPCollection<ParametrosBo> parameters)
         {
             if(Subject == null && Message == null)
             {
                 Subject = "Resultados de envío de comprobantes";
                 Message = "El proceso de envío de documentos es:";
             }
-            Send = ParametrosBo.LoadBool(f, "SendMails_Enable", false);
-            Provider = (ProviderElectronicMail)ParametrosBo.LoadInt(f, "SendMails_Provider", (int)ProviderElectronicMail.Gmail);
-            SslSecurity = ParametrosBo.LoadBool(f, "SendMails_SSLSecurity", false);
-            Authentication = ParametrosBo.LoadBool(f, "SendMails_Authentication", false);
-            Domain = ParametrosBo.LoadString(f, "SendMails_Domain", null);
-            Host = ParametrosBo.LoadString(f, "SendMails_Host", null);
-            Port = ParametrosBo.LoadInt(f, "SendMails_Port", 443);
-            User = ParametrosBo.LoadString(f, "SendMails_User", null);
-            Password = ParametrosBo.LoadString(f, "SendMails_Password", null);
-            From = ParametrosBo.LoadString(f, "SendMails_ReplyAdress", null);
-            Priority = (PriorityElectronicMail) ParametrosBo.LoadInt(f, "SendMails_Priority", (int) PriorityElectronicMail.NoPriority);
-            FileToSend = (FileToSendElectronicMail) ParametrosBo.LoadInt(f, "SendMails_FilesToSend", (int) FileToSendElectronicMail.Both);
-            Subject = ParametrosBo.LoadString(f, "SendMails_Subject", Subject);
-            Message = ParametrosBo.LoadString(f, "SendMails_Message", Message);
+            Send = ParametrosBo.LoadBool(parameters, "SendMails_Enable", false);
+            Provider = (ProviderElectronicMail)ParametrosBo.LoadInt(parameters, "SendMails_Provider", (int)ProviderElectronicMail.Gmail);
+            SslSecurity = ParametrosBo.LoadBool(parameters, "SendMails_SSLSecurity", false);
+            Authentication = ParametrosBo.LoadBool(parameters, "SendMails_Authentication", false);
+            Domain = ParametrosBo.LoadString(parameters, "SendMails_Domain", null);
+            Host = ParametrosBo.LoadString(parameters, "SendMails_Host", null);
+            Port = ParametrosBo.LoadInt(parameters, "SendMails_Port", 443);
+            User = ParametrosBo.LoadString(parameters, "SendMails_User", null);
+            Password = ParametrosBo.LoadString(parameters, "SendMails_Password", null);
+            From = ParametrosBo.LoadString(parameters, "SendMails_ReplyAdress", null);
+            Priority = (PriorityElectronicMail) ParametrosBo.LoadInt(parameters, "SendMails_Priority", (int) PriorityElectronicMail.NoPriority);
+            FileToSend = (FileToSendElectronicMail) ParametrosBo.LoadInt(parameters, "SendMails_FilesToSend", (int) FileToSendElectronicMail.Both);
+            Subject = ParametrosBo.LoadString(parameters, "SendMails_Subject", Subject);
+            Message = ParametrosBo.LoadString(parameters, "SendMails_Message", Message);
         }
 
         public override void AfterConstruction()

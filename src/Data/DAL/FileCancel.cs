@@ -14,15 +14,15 @@ namespace ElectronicDocumentServer.DataAcceslayer
             UseTimer = false;
         }
 
-        public override void SetByDefault(string f)
+        public override void SetByDefault(string directory)
         {
             UseTable = true;
 
             UseTimer = false;
-            base.SetByDefault(f);
+            base.SetByDefault(directory);
         }
 
-        public FileCancel(Session f) : base(f) { }
+        public FileCancel(Session session) : base(session) { }
 
         public FileCancel() { }
     }

@@ -13,15 +13,15 @@ namespace ElectronicDocumentServer.DataAcceslayer
             UseTimer = false;
         }
 
-        public override void SetByDefault(string f)
+        public override void SetByDefault(string directory)
         {
             UseTable = true;
 
             UseTimer = false;
-            base.SetByDefault(f);
+            base.SetByDefault(directory);
         }
 
-        public FileIntegration(Session f) : base(f) { }
+        public FileIntegration(Session session) : base(session) { }
 
         public FileIntegration() { }
     }

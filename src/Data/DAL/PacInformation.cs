@@ -13,26 +13,26 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public string PaxUsuario { get; set; }
         public string PaxPassword { get; set; }
 
-        public void Save(Session f)
+        public void Save(Session session)
         {
-            ParametrosBo.SaveString(f, "Pac_UserCode", UserCode);
-            ParametrosBo.SaveString(f, "Pac_UserSupplierCode", UserSupplierCode);
-            ParametrosBo.SaveInt(f, "Pac_Subsidiary", Subsidiary);
-            ParametrosBo.SaveInt(f, "Pac_Type", Tipo);
-            ParametrosBo.SaveString(f, "Pac_Identifier", Identificador);
-            ParametrosBo.SaveString(f, "Pac_User", PaxUsuario);
-            ParametrosBo.SaveString(f, "Pac_Password", PaxPassword);
+            ParametrosBo.SaveString(session, "Pac_UserCode", UserCode);
+            ParametrosBo.SaveString(session, "Pac_UserSupplierCode", UserSupplierCode);
+            ParametrosBo.SaveInt(session, "Pac_Subsidiary", Subsidiary);
+            ParametrosBo.SaveInt(session, "Pac_Type", Tipo);
+            ParametrosBo.SaveString(session, "Pac_Identifier", Identificador);
+            ParametrosBo.SaveString(session, "Pac_User", PaxUsuario);
+            ParametrosBo.SaveString(session, "Pac_Password", PaxPassword);
         }
 
-        public void Load(XPCollection<ParametrosBo> f)
+        public void Load(XPCollection<ParametrosBo> parameters)
         {
-            UserCode = ParametrosBo.LoadString(f, "Pac_UserCode", null);
-            UserSupplierCode = ParametrosBo.LoadString(f, "Pac_UserSupplierCode", null);
-            Subsidiary = ParametrosBo.LoadInt(f, "Pac_Subsidiary", 0);
-            Tipo = ParametrosBo.LoadInt(f, "Pac_Type", 0);
-            Identificador = ParametrosBo.LoadString(f, "Pac_Identifier", null);
-            PaxUsuario = ParametrosBo.LoadString(f, "Pac_User", null);
-            PaxPassword = ParametrosBo.LoadString(f, "Pac_Password", null);
+            UserCode = ParametrosBo.LoadString(parameters, "Pac_UserCode", null);
+            UserSupplierCode = ParametrosBo.LoadString(parameters, "Pac_UserSupplierCode", null);
+            Subsidiary = ParametrosBo.LoadInt(parameters, "Pac_Subsidiary", 0);
+            Tipo = ParametrosBo.LoadInt(parameters, "Pac_Type", 0);
+            Identificador = ParametrosBo.LoadString(parameters, "Pac_Identifier", null);
+            PaxUsuario = ParametrosBo.LoadString(parameters, "Pac_User", null);
+            PaxPassword = ParametrosBo.LoadString(parameters, "Pac_Password", null);
         }
 
         public override void AfterConstruction()

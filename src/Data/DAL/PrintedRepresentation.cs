@@ -16,26 +16,26 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public bool ReduceSize { get; set; } = true;
 
 
-        public override void Save(Session f)
+        public override void Save(Session session)
         {
-            base.Save(f);
-            ParametrosBo.SaveBool(f, "Print_JoinSeries", JoinSeries);
-            ParametrosBo.SaveString(f, "Print_FormatFacturacion", FormatFile);
-            ParametrosBo.SaveString(f, "Print_FormatNomina", FormatNomina);
-            ParametrosBo.SaveString(f, "Print_FormatConstancias", FormatConstancia);
-            ParametrosBo.SaveInt(f, "Print_Type", Type == PrintedRepresentationType.Reducido ? 1 : 0);
-            ParametrosBo.SaveBool(f, "Print_ReduceSize", ReduceSize);
+            base.Save(session);
+            ParametrosBo.SaveBool(session, "Print_JoinSeries", JoinSeries);
+            ParametrosBo.SaveString(session, "Print_FormatFacturacion", FormatFile);
+            ParametrosBo.SaveString(session, "Print_FormatNomina", FormatNomina);
+            ParametrosBo.SaveString(session, "Print_FormatConstancias", FormatConstancia);
+            ParametrosBo.SaveInt(session, "Print_Type", Type == PrintedRepresentationType.Reducido ? 1 : 0);
+            ParametrosBo.SaveBool(session, "Print_ReduceSize", ReduceSize);
         }
 
-        public override void Load(XPCollection<ParametrosBo> f)
+        public override void Load(XPCollection<ParametrosBo> parameters)
         {
-            base.Load(f);
-            JoinSeries = ParametrosBo.LoadBool(f, "Print_JoinSeries", false);
-            FormatFile = ParametrosBo.LoadString(f, "Print_FormatFacturacion", null);
-            FormatNomina = ParametrosBo.LoadString(f, "Print_FormatNomina", null);
-            FormatConstancia = ParametrosBo.LoadString(f, "Print_FormatConstancias", null);
-            Type = ParametrosBo.LoadInt(f, "Print_Type", 0) == 1 ? PrintedRepresentationType.Reducido : PrintedRepresentationType.Detallado;
-            ReduceSize = ParametrosBo.LoadBool(f, "Print_ReduceSize", true);
+            base.Load(parameters);
+            JoinSeries = ParametrosBo.LoadBool(parameters, "Print_JoinSeries", false);
+            FormatFile = ParametrosBo.LoadString(parameters, "Print_FormatFacturacion", null);
+            FormatNomina = ParametrosBo.LoadString(parameters, "Print_FormatNomina", null);
+            FormatConstancia = ParametrosBo.LoadString(parameters, "Print_FormatConstancias", null);
+            Type = ParametrosBo.LoadInt(parameters, "Print_Type", 0) == 1 ? PrintedRepresentationType.Reducido : PrintedRepresentationType.Detallado;
+            ReduceSize = ParametrosBo.LoadBool(parameters, "Print_ReduceSize", true);
         }
 
         public override void AfterConstruction()
@@ -45,16 +45,16 @@ namespace ElectronicDocumentServer.DataAcceslayer
             this.SetByDefault(Path.Combine(Client.Default.DirectorioWF, "Format.frx"), Path.Combine(Client.Default.DirectorioWF, "Constancia.frx"));
         }
 
-        public void SetByDefault(string f, string s)
+        public void SetByDefault(string format, string constanciaFormat)
         {
-            FormatFile = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatFacturacion", f);
-            FormatNomina = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatNomina", f);
-            FormatConstancia = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatConstancias", s);
+            FormatFile = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatFacturacion", format);
+            FormatNomina = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatNomina", format);
+            FormatConstancia = ParametrosBo.LoadString(new XPCollection<ParametrosBo>(Session), "Print_FormatConstancias", constanciaFormat);
             JoinSeries = ParametrosBo.LoadBool(new XPCollection<ParametrosBo>(Session), "Print_JoinSeries", false);
             Type = ParametrosBo.LoadInt(new XPCollection<ParametrosBo>(Session), "Print_Type", 0) == 1 ? PrintedRepresentationType.Reducido : PrintedRepresentationType.Detallado;
         }
 
-        public PrintedRepresentation(Session f) : base(f) { }
+        public PrintedRepresentation(Session session) : base(session) { }
 
         public PrintedRepresentation() { }
     }

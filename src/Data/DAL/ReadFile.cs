@@ -20,30 +20,30 @@ namespace ElectronicDocumentServer.DataAcceslayer
             return Directory.CreateDirectory(directory).FullName;
         }
 
-        public void Save(Session f)
+        public void Save(Session session)
         {
             DirectoryToWatch = CreateDirectory(DirectoryToWatch ?? @"C:\SAT");
-            ParametrosBo.SaveString(f, "Read_DirectoryToWatch", DirectoryToWatch);
-            ParametrosBo.SaveInt(f, "Read_StandByTime", StandByTime);
-            ParametrosBo.SaveInt(f, "Read_Attempts", Attempts);
-            ParametrosBo.SaveBool(f, "Read_UseTable", UseTable);
-            ParametrosBo.SaveInt(f, "Read_ExecutionTime", ExecutionTime);
-            ParametrosBo.SaveBool(f, "Read_UseTimer", UseTimer);
-            ParametrosBo.SaveInt(f, "Read_TimerInterval", TimerInterval);
-            ParametrosBo.SaveString(f, "Read_ExecuteAfterProcess", ExecuteAfterProcess);
+            ParametrosBo.SaveString(session, "Read_DirectoryToWatch", DirectoryToWatch);
+            ParametrosBo.SaveInt(session, "Read_StandByTime", StandByTime);
+            ParametrosBo.SaveInt(session, "Read_Attempts", Attempts);
+            ParametrosBo.SaveBool(session, "Read_UseTable", UseTable);
+            ParametrosBo.SaveInt(session, "Read_ExecutionTime", ExecutionTime);
+            ParametrosBo.SaveBool(session, "Read_UseTimer", UseTimer);
+            ParametrosBo.SaveInt(session, "Read_TimerInterval", TimerInterval);
+            ParametrosBo.SaveString(session, "Read_ExecuteAfterProcess", ExecuteAfterProcess);
         }
 
 
-        public void Load(XPCollection<ParametrosBo> f)
+        public void Load(XPCollection<ParametrosBo> parameters)
         {
-            DirectoryToWatch = ParametrosBo.LoadString(f, "Read_DirectoryToWatch", @"C:\SAT");
-            StandByTime = ParametrosBo.LoadInt(f, "Read_StandByTime", 500);
-            Attempts = ParametrosBo.LoadInt(f, "Read_Attempts", 20);
-            UseTable = ParametrosBo.LoadBool(f, "Read_UseTable", true);
-            ExecutionTime = ParametrosBo.LoadInt(f, "Read_ExecutionTime", 500);
-            UseTimer = ParametrosBo.LoadBool(f, "Read_UseTimer", true);
-            TimerInterval = ParametrosBo.LoadInt(f, "Read_TimerInterval", 60000);
-            ExecuteAfterProcess = ParametrosBo.LoadString(f, "Read_ExecuteAfterProcess", null);
+            DirectoryToWatch = ParametrosBo.LoadString(parameters, "Read_DirectoryToWatch", @"C:\SAT");
+            StandByTime = ParametrosBo.LoadInt(parameters, "Read_StandByTime", 500);
+            Attempts = ParametrosBo.LoadInt(parameters, "Read_Attempts", 20);
+            UseTable = ParametrosBo.LoadBool(parameters, "Read_UseTable", true);
+            ExecutionTime = ParametrosBo.LoadInt(parameters, "Read_ExecutionTime", 500);
+            UseTimer = ParametrosBo.LoadBool(parameters, "Read_UseTimer", true);
+            TimerInterval = ParametrosBo.LoadInt(parameters, "Read_TimerInterval", 60000);
+            ExecuteAfterProcess = ParametrosBo.LoadString(parameters, "Read_ExecuteAfterProcess", null);
         }
 
         public override void AfterConstruction()
@@ -59,13 +59,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
             ExecuteAfterProcess = null;
         }
 
-        public virtual void SetByDefault(string f)
+        public virtual void SetByDefault(string directory)
         {
-            DirectoryToWatch = CreateDirectory(f);
+            DirectoryToWatch = CreateDirectory(directory);
             //f -> directorio por defecto de conexion
         }
 
-        protected ReadFile(Session f) : base(f) { }
+        protected ReadFile(Session session) : base(session) { }
 
         protected ReadFile() { }
     }

@@ -94,7 +94,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("folioSustitucion")]
     public String FolioSustitucion { get { return (String)EvaluateAlias("FolioSustitucion"); } }
 
-    public CfdiCatalogo(Session f) : base(f)
+    public CfdiCatalogo(Session session) : base(session)
     {
     }
 

@@ -21,7 +21,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("tipoImpresion")]
     public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)EvaluateAlias("TipoImpresion"); } }
 
-    public CfdiFileLite(Session f) : base(f)
+    public CfdiFileLite(Session session) : base(session)
     {
     }
 

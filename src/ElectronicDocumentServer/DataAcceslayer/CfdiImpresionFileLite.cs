@@ -15,7 +15,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("tipoImpresion")]
     public PrintedRepresentationType TipoImpresion { get { return (PrintedRepresentationType)EvaluateAlias("TipoImpresion"); } }
 
-    public CfdiImpresionFileLite(Session f) : base(f)
+    public CfdiImpresionFileLite(Session session) : base(session)
     {
     }
 

@@ -24,7 +24,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("cadenaOriginalPac")]
     public string CadenaOriginalPac { get { return (string)EvaluateAlias("CadenaOriginalPac"); } }
 
-    public CfdiReportLite(Session f) : base(f) { }
+    public CfdiReportLite(Session session) : base(session) { }
 
     public CfdiReportLite() : base() { }
   }

@@ -12,7 +12,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("xml")]
     public byte[] Xml { get { return (byte[])EvaluateAlias("Xml"); } }
 
-    public CfdiXmlFileLite(Session f) : base(f)
+    public CfdiXmlFileLite(Session session) : base(session)
     {
     }
 

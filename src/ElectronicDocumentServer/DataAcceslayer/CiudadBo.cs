@@ -21,7 +21,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
       set { SetPropertyValue<EstadoBo>("Estado", value); }
     }
 
-    public CiudadBo(Session f) : base(f) { }
+    public CiudadBo(Session session) : base(session) { }
 
     public CiudadBo() : base() { }
   }

@@ -19,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [Size(50)]
     public string NombrePais { get { return (string)EvaluateAlias("NombrePais"); } }
 
-    public CiudadCatalogo(Session f) : base(f) { }
+    public CiudadCatalogo(Session session) : base(session) { }
 
     public CiudadCatalogo() : base() { }
   }

@@ -19,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [Size(50)]
     public string NombrePais { get { return (string)EvaluateAlias("NombrePais"); } }
 
-    public CiudadLite(Session f) : base(f) { }
+    public CiudadLite(Session session) : base(session) { }
 
     public CiudadLite() : base() { }
   }

@@ -7,7 +7,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
   [Persistent("EMISOR")]
   public class EmisorBo : EnteBo
   {
-    public EmisorBo(Session f) : base(f) { }
+    public EmisorBo(Session session) : base(session) { }
 
     public EmisorBo() : base() { }
   }

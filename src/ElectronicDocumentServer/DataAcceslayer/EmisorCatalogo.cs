@@ -16,6 +16,6 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
     protected EmisorCatalogo() { }
 
-    protected EmisorCatalogo(Session f) : base(f) { }
+    protected EmisorCatalogo(Session session) : base(session) { }
   }
 }

@@ -22,9 +22,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
     /// <summary>
     /// Funcion que te regresa el emisor LITE
     /// </summary>
-    public static EmisorLite Get(string f, Session s)
+    public static EmisorLite Get(string id, Session session)
     {
-      List<EmisorLite> oEmisores = new XPCollection<EmisorLite>(s).ToList<EmisorLite>();
+      List<EmisorLite> oEmisores = new XPCollection<EmisorLite>(session).ToList<EmisorLite>();
 
       PropertyInfo oPropertyInfoKeyValue = typeof(ObjectLiteBase).GetProperty("Id");
 
@@ -38,11 +38,11 @@ namespace ElectronicDocumentServer.DataAcceslayer
       }
 
       return (EmisorLite)oEmisores.Find(delegate (EmisorLite emisor) {
-        return f == Convert.ToString(oPropertyInfoKeyValue.GetValue(emisor, null));
+        return id == Convert.ToString(oPropertyInfoKeyValue.GetValue(emisor, null));
       });
     }
 
-    public EmisorLite(Session f) : base(f) { }
+    public EmisorLite(Session session) : base(session) { }
 
     public EmisorLite() : base() { }
   }

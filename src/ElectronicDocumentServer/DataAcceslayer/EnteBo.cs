@@ -22,7 +22,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
       set { SetPropertyValue<string>("Rfc", value); }
     }
 
-    protected EnteBo(Session f) : base(f) { }
+    protected EnteBo(Session session) : base(session) { }
 
     protected EnteBo() : base() { }
   }

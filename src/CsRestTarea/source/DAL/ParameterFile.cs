@@ -14,20 +14,20 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public bool SaveToDataBase { get; set; } = true;
         public string DirectoryToSave { get; set; }
 
-        public virtual void Save(Session f)
+        public virtual void Save(Session session)
         {
-            ParametrosBo.SaveBool(f, $"{nameof(CreateFile)}", this.CreateFile);
-            ParametrosBo.SaveBool(f, $"{nameof(SaveToFile)}", this.SaveToFile);
-            ParametrosBo.SaveBool(f, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
-            ParametrosBo.SaveString(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
+            ParametrosBo.SaveBool(session, $"{nameof(CreateFile)}", this.CreateFile);
+            ParametrosBo.SaveBool(session, $"{nameof(SaveToFile)}", this.SaveToFile);
+            ParametrosBo.SaveBool(session, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
+            ParametrosBo.SaveString(session, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
         }
 
-        public virtual void Load(XPCollection<ParametrosBo> f)
+        public virtual void Load(XPCollection<ParametrosBo> parameters)
         {
-            this.CreateFile = ParametrosBo.LoadBool(f, $"{nameof(CreateFile)}", true);
-            this.SaveToFile = ParametrosBo.LoadBool(f, $"{nameof(SaveToFile)}", true);
-            this.SaveToDataBase = ParametrosBo.LoadBool(f, $"{nameof(SaveToDataBase)}", true);
-            this.DirectoryToSave = ParametrosBo.LoadString(f, $"{nameof(DirectoryToSave)}", this.DirectoryToSave);
+            this.CreateFile = ParametrosBo.LoadBool(parameters, $"{nameof(CreateFile)}", true);
+            this.SaveToFile = ParametrosBo.LoadBool(parameters, $"{nameof(SaveToFile)}", true);
+            this.SaveToDataBase = ParametrosBo.LoadBool(parameters, $"{nameof(SaveToDataBase)}", true);
+            this.DirectoryToSave = ParametrosBo.LoadString(parameters, $"{nameof(DirectoryToSave)}", this.DirectoryToSave);
         }
 
         public override void AfterConstruction()
@@ -42,7 +42,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
                 return path;
         }
 
-        protected ParameterFile(Session f) : base(f) { }
+        protected ParameterFile(Session session) : base(session) { }
 
         protected ParameterFile() { }
     }

@@ -11,15 +11,15 @@ namespace ElectronicDocumentServer.DataAcceslayer
             base.AfterConstruction();
         }
 
-        public void SetByDefault(string f)
+        public void SetByDefault(string directory)
         {
             CreateFile = true;
             SaveToFile = true;
             SaveToDataBase = true;
-            DirectoryToSave = f;
+            DirectoryToSave = directory;
         }
 
-        public XmlRepresentation(Session f) : base(f) { }
+        public XmlRepresentation(Session session) : base(session) { }
 
         public XmlRepresentation() { }
     }

@@ -23,7 +23,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [Size(20)]
         public string IdExterno { get; set; }
 
-        public CertificadoBo(Session f) : base(f)
+        public CertificadoBo(Session session) : base(session)
         {
         }
 

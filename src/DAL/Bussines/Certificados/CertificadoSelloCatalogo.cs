@@ -53,7 +53,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [PersistentAlias("status")]
         public byte Status { get { return (byte)EvaluateAlias("Status"); } }
 
-        public CertificadoSelloCatalogo(Session f):base(f)
+        public CertificadoSelloCatalogo(Session session):base(session)
         {
         }
 

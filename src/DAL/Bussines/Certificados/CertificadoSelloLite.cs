@@ -48,14 +48,14 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Busca el objeto que corresponde con el numero serie del certificado
         /// </summary>
         /// <param name="numeroSerieCertificado">numero de serie del certificado</param>
-        /// <param name="s">sesion de datos</param>
+        /// <param name="session">sesion de datos</param>
         /// <returns>el certificado encontrado o null</returns>
-        public static CertificadoSelloLite Get(string numeroSerieCertificado, Session s)
+        public static CertificadoSelloLite Get(string numeroSerieCertificado, Session session)
         {
-            return s.FindObject<CertificadoSelloLite>(new BinaryOperator("numeroSerie", numeroSerieCertificado));
+            return session.FindObject<CertificadoSelloLite>(new BinaryOperator("numeroSerie", numeroSerieCertificado));
         }
 
-        public CertificadoSelloLite(Session f) : base(f)
+        public CertificadoSelloLite(Session session) : base(session)
         {
         }
 

@@ -290,9 +290,9 @@ namespace ElectronicDocumentServer.DataAcceslayer
         {
             result = string.Empty;
             using (IDataLayer dataLayer = XpoDefault.GetDataLayer(connectionString, AutoCreateOption.None))
-            using (Session s = new Session(dataLayer))
+            using (Session session = new Session(dataLayer))
             {
-                object folio = s.Evaluate<CfdiBO>(CriteriaOperator.Parse("folio"),
+                object folio = session.Evaluate<CfdiBO>(CriteriaOperator.Parse("folio"),
                     CriteriaOperator.Parse("uuid=?", uuid));
                 if (folio == null)
                     return false;
@@ -301,7 +301,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
             }
         }
 
-        public CfdiBO(Session f) : base(f)
+        public CfdiBO(Session session) : base(session)
         {
         }
 

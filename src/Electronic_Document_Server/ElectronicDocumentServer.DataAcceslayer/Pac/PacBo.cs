@@ -46,7 +46,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public static void Initialize()
         {}
 
-        public PacBo(Session f) : base(f) { }
+        public PacBo(Session session) : base(session) { }
 
         public PacBo() : base() { }
     }
@@ -80,7 +80,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public PacCatalogo() : base() { }
 
-        public PacCatalogo(Session f) : base(f) { }
+        public PacCatalogo(Session session) : base(session) { }
     }
 
     [Persistent("VPACLITE")]
@@ -93,16 +93,16 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [PersistentAlias("idInterno")]
         public int IdInterno { get { return (int)EvaluateAlias("IdInterno"); } }
 
-        public static PacLite Get(Session f, int s)
+        public static PacLite Get(Session session, int idInterno)
         {
-            XPQuery<PacLite> q = new XPQuery<PacLite>(f);
+            XPQuery<PacLite> q = new XPQuery<PacLite>(session);
             PacLite pl = null;
 
-            pl = q.Where(x => x.IdInterno == s).FirstOrDefault();
+            pl = q.Where(x => x.IdInterno == idInterno).FirstOrDefault();
             return pl;
         }
 
-        public PacLite(Session f) : base(f) { }
+        public PacLite(Session session) : base(session) { }
 
         public PacLite() : base() { }
     }

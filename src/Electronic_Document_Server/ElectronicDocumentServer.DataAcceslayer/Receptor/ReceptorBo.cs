@@ -6,7 +6,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [MapInheritance(MapInheritanceType.OwnTable)]
     public class ReceptorBo : EnteBo
     {
-        public ReceptorBo(Session f) : base(f) { }
+        public ReceptorBo(Session session) : base(session) { }
 
         public ReceptorBo() : base() { }
     }
@@ -24,13 +24,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         protected ReceptorCatalogo() : base() { }
 
-        protected ReceptorCatalogo(Session f) : base(f) { }
+        protected ReceptorCatalogo(Session session) : base(session) { }
     }
 
     [Persistent("VRECEPTORLITE")]
     public class ReceptorLite : ObjectLiteBase
     {
-        public ReceptorLite(Session f) : base(f) { }
+        public ReceptorLite(Session session) : base(session) { }
 
         public ReceptorLite() : base() { }
     }
