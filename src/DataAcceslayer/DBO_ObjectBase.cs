@@ -71,8 +71,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         protected override XPCollection CreateCollection(XPMemberInfo info)
         {
-            XPCollection res = base.CreateCollection(info);
-            return res;
+            return base.CreateCollection(info);
         }
 
         #endregion

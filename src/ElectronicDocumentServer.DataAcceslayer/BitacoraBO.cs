@@ -361,9 +361,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
                             where b.IdCfdi == idCfdi
                             select b;
 
-            var result = resultado.FirstOrDefault();
-
-            return result;
+            return resultado.FirstOrDefault();
         }
 
         public static BitacoraBO GetByIdCfdi(string idCfdi, UnitOfWork uow)
@@ -372,9 +370,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
                             where b.IdCfdi == idCfdi
                             select b;
 
-            var result = resultado.FirstOrDefault();
-
-            return result;
+            return resultado.FirstOrDefault();
         }
 
         public override void AfterConstruction()

@@ -1,4 +1,3 @@
-using System.IO;
 using DevExpress.Xpo;
 using DorraTix.ElectronicDocumentLibrary.BarCode;
 
@@ -32,7 +31,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public void SetByDefault()
         {
-            DirectoryToSave = Path.Combine(Client.Default.DirectorioImagenesCBB);
+            DirectoryToSave = Client.Default.DirectorioImagenesCBB;
             
             this.Type = ImageFormat.Jpg;
             this.Size = 100;

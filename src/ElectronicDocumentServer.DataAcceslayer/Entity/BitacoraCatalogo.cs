@@ -309,9 +309,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
                             where b.IdCfdi == idCfdi
                             select b;
 
-            var result = resultado.FirstOrDefault();
-
-            return result;
+            return resultado.FirstOrDefault();
         }
 
         public BitacoraCatalogo(Session session)

@@ -37,7 +37,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         }
       }
 
-      return (EmisorLite)oEmisores.Find(delegate (EmisorLite emisor) {
+      return oEmisores.Find(delegate (EmisorLite emisor) {
         return id == Convert.ToString(oPropertyInfoKeyValue.GetValue(emisor, null));
       });
     }

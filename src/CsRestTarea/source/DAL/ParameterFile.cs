@@ -16,18 +16,18 @@ namespace ElectronicDocumentServer.DataAcceslayer
 
         public virtual void Save(Session session)
         {
-            ParametrosBo.SaveBool(session, $"{nameof(CreateFile)}", this.CreateFile);
-            ParametrosBo.SaveBool(session, $"{nameof(SaveToFile)}", this.SaveToFile);
-            ParametrosBo.SaveBool(session, $"{nameof(SaveToDataBase)}", this.SaveToDataBase);
-            ParametrosBo.SaveString(session, $"{nameof(DirectoryToSave)}", this.DirectoryToSave ?? "");
+            ParametrosBo.SaveBool(session, nameof(CreateFile), this.CreateFile);
+            ParametrosBo.SaveBool(session, nameof(SaveToFile), this.SaveToFile);
+            ParametrosBo.SaveBool(session, nameof(SaveToDataBase), this.SaveToDataBase);
+            ParametrosBo.SaveString(session, nameof(DirectoryToSave), this.DirectoryToSave ?? "");
         }
 
         public virtual void Load(XPCollection<ParametrosBo> parameters)
         {
-            this.CreateFile = ParametrosBo.LoadBool(parameters, $"{nameof(CreateFile)}", true);
-            this.SaveToFile = ParametrosBo.LoadBool(parameters, $"{nameof(SaveToFile)}", true);
-            this.SaveToDataBase = ParametrosBo.LoadBool(parameters, $"{nameof(SaveToDataBase)}", true);
-            this.DirectoryToSave = ParametrosBo.LoadString(parameters, $"{nameof(DirectoryToSave)}", this.DirectoryToSave);
+            this.CreateFile = ParametrosBo.LoadBool(parameters, nameof(CreateFile), true);
+            this.SaveToFile = ParametrosBo.LoadBool(parameters, nameof(SaveToFile), true);
+            this.SaveToDataBase = ParametrosBo.LoadBool(parameters, nameof(SaveToDataBase), true);
+            this.DirectoryToSave = ParametrosBo.LoadString(parameters, nameof(DirectoryToSave), this.DirectoryToSave);
         }
 
         public override void AfterConstruction()

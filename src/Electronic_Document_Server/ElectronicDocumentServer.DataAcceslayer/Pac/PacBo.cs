@@ -96,10 +96,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         public static PacLite Get(Session session, int idInterno)
         {
             XPQuery<PacLite> q = new XPQuery<PacLite>(session);
-            PacLite pl = null;
-
-            pl = q.Where(x => x.IdInterno == idInterno).FirstOrDefault();
-            return pl;
+            return q.Where(x => x.IdInterno == idInterno).FirstOrDefault();
         }
 
         public PacLite(Session session) : base(session) { }
