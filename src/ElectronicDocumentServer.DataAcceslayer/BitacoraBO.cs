@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Rfc del emisor de la factura electronica
         /// </summary>
         [Persistent("RFCEMISOR")]
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         #region RfcEmisor
         public string RfcEmisor
         {
@@ -30,7 +30,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Rfc del receptor de la factura electronica
         /// </summary>
         [Persistent("RFCRECEPTOR")]
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         #region RfcReceptor
         public string RfcReceptor
         {
@@ -58,7 +58,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Serie del Cfdi
         /// </summary>
         [Persistent("SERIE")]
-        [Size(25)]
+        [Size(FieldLength.SerieLength)]
         #region Serie
         public string Serie
         {

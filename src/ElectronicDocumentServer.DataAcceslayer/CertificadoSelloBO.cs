@@ -25,7 +25,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. RFC del Emisor
         /// </summary>
         [Persistent("RFC")]
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         #region Rfc
         public string Rfc
         {

@@ -11,7 +11,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Rfc del emisor de la factura electronica
         /// </summary>
         [PersistentAlias("rfcEmisor")]
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         #region RfcEmisor
         public string RfcEmisor
         {
@@ -24,7 +24,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Rfc del receptor de la factura electronica
         /// </summary>
         [PersistentAlias("rfcReceptor")]
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         #region RfcReceptor
         public string RfcReceptor
         {
@@ -37,7 +37,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Creada 04/05/2012. Serie del Cfdi
         /// </summary>
         [PersistentAlias("serie")]
-        [Size(25)]
+        [Size(FieldLength.SerieLength)]
         #region Serie
         public string Serie
         {

@@ -19,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     [PersistentAlias("horaTimbrado")]
     public DateTime HoraTimbrado { get { return (DateTime)EvaluateAlias("HoraTimbrado"); } }
 
-    [Size(25)]
+    [Size(FieldLength.SerieLength)]
     [PersistentAlias("serie")]
     public string Serie { get { return (string)EvaluateAlias("Serie"); } }
 

@@ -11,7 +11,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
     [PersistentAlias("rfc")]    
-    [Size(13)]
+    [Size(FieldLength.RfcLength)]
     public string RFC { get { return (string)EvaluateAlias("RFC"); } }
 
     protected EmisorCatalogo() { }

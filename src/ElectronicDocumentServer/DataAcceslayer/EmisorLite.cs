@@ -16,7 +16,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
     public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
     
     [PersistentAlias("rfc")]
-    [Size(13)]
+    [Size(FieldLength.RfcLength)]
     public string Rfc { get { return (string)EvaluateAlias("Rfc"); } }
     
     /// <summary>

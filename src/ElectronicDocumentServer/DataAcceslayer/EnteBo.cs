@@ -14,7 +14,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
       set { SetPropertyValue<string>("Nombre", value); }
     }
 
-    [Size(13)]
+    [Size(FieldLength.RfcLength)]
     [PersistentAttribute("RFC")]    
     public string Rfc
     {

@@ -14,7 +14,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Serie del documento e-mail.
         /// </summary>
-        [Persistent("SERIE"), Size(25)]
+        [Persistent("SERIE"), Size(FieldLength.SerieLength)]
         public string Serie { get; set; }
 
         /// <summary>
@@ -26,13 +26,13 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// RFC del emisor del documento e-mail.
         /// </summary>
-        [Persistent("RFCEMISOR"), Size(13)]
+        [Persistent("RFCEMISOR"), Size(FieldLength.RfcLength)]
         public string RfcEmisor { get; set; }
 
         /// <summary>
         /// RFC del receptor del documento e-mail.
         /// </summary>
-        [Persistent("RFCRECEPTOR"), Size(13)]
+        [Persistent("RFCRECEPTOR"), Size(FieldLength.RfcLength)]
         public string RfcReceptor { get; set; }
 
         /// <summary>

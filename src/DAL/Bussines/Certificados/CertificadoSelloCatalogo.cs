@@ -19,7 +19,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// <summary>
         /// Rfc del emisor de la serie
         /// </summary>
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         [PersistentAlias("rfc")]
         public string Rfc { get { return (string)EvaluateAlias("Rfc"); } }
 

@@ -51,7 +51,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         /// Serie del comprobante
         /// </summary>
         [Persistent("SERIE")]
-        [Size(25)]
+        [Size(FieldLength.SerieLength)]
         public string Serie { get; set; }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace ElectronicDocumentServer.DataAcceslayer
         [PersistentAlias("nombre")]
         public string Nombre { get { return (string)EvaluateAlias("Nombre"); } }
 
-        [Size(13)]
+        [Size(FieldLength.RfcLength)]
         [PersistentAlias("rfc")]
         public string RFC { get { return (string)EvaluateAlias("RFC"); } }
 

@@ -4,7 +4,7 @@ using DorraTix.Common;
 
 namespace ElectronicDocumentServer.DataAcceslayer
 {
-    static class DicDefinitionMap
+    static class FieldLength
     {
         public const int SerieLength = 25;
         public const int RfcLength = 13;
